@@ -1,0 +1,53 @@
+using System;
+using System.Runtime.ExceptionServices;
+
+namespace galsaVo
+{
+	internal partial class McamUbvsEventListener : MeldeRix.IMcamUbvsEventListener, IDisposable
+	{
+		private unsafe mwMcamUbvsEventListener* m_nativeListener;
+		private unsafe mwPrintHandler* m_printHandler;
+		private unsafe mwSyncViewHandler* m_syncViewHandler;
+
+		public unsafe McamUbvsEventListener(mwMcamUbvsEventListener* nativeListener)
+		{
+			m_nativeListener = nativeListener;
+			m_printHandler = null;
+			m_syncViewHandler = null;
+		}
+
+		private void DisposeManaged()
+		{
+			pmp();
+		}
+
+		/// <summary>
+		/// Lets corrupted-state exceptions from native teardown reach this method instead of
+		/// bypassing its handlers.
+		/// </summary>
+		[HandleProcessCorruptedStateExceptions]
+		protected virtual void Dispose(bool disposing)
+		{
+			// Both branches end in pmp(); the managed path just goes through DisposeManaged.
+			if (disposing)
+			{
+				DisposeManaged();
+			}
+			else
+			{
+				pmp();
+			}
+		}
+
+		public void Dispose()
+		{
+			Dispose(true);
+			// Skips finalization, since the native side has already been torn down here.
+			GC.SuppressFinalize(this);
+		}
+	}
+
+	internal class mwActionKeyBindingToInputGestureConverter
+	{
+	}
+}
