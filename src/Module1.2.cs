@@ -669,14 +669,6 @@ internal partial class Module1 {
     internal static unsafe void DestroyRefCountBase(std._Ref_count_base* counter) {
     }
     /// <summary>
-    /// The extended trace goes to the debug window and the exception is not rethrown, so the caller
-    /// carries on afterwards.
-    /// </summary>
-    internal static void LogBackupException(System.Exception exp) {
-        string trace = MeldeRix.Util.ExceptionUtils.GetExtendedStackTrace(exp);
-        MeldeRix.Util.DebugWin.WriteLine("Backup Exception: " + trace);
-    }
-    /// <summary>
     /// Only negative HRESULTs are failures. Zero and positive success codes, such as S_FALSE = 1,
     /// return without throwing.
     /// </summary>

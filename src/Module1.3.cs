@@ -15,22 +15,16 @@ using System.Runtime.Versioning;
 using System.Security;
 using UBVS;
 using UBVS.App;
+using cadcam;
+using misc;
+using std;
 
 internal partial class Module1
 {
     /// <summary>
-    /// The size passed must equal the size the storage was allocated with: 40 in DeleteBlock and 16
-    /// in DeleteElementPointer.
+    /// This uses cdecl because memmove from the C runtime expects the caller to clean the stack.
     /// </summary>
-    [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void delete(void* pointer, ulong size);
-
-    /// <summary>
-    /// This uses cdecl because memmove from msvcrt expects the caller to clean the stack.
-    /// </summary>
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [DllImport("msvcrt.dll", EntryPoint = "memmove", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+    [DllImport("libc", EntryPoint = "memmove", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void* memmove(void* destination, void* source, ulong count);
 
@@ -315,12 +309,6 @@ internal partial class Module1
     internal unsafe static void* PlacementNew(ulong size, void* _Where, q.__clr_placement_new_t tag)
     {
         return _Where;
-    }
-
-    internal static void LogBackupException2(Exception exp)
-    {
-        string extendedStackTrace = ExceptionUtils.GetExtendedStackTrace(exp);
-        DebugWin.WriteLine("Backup Exception: " + extendedStackTrace);
     }
 
     internal unsafe static void* PlacementNew(ulong size, void* _Where, j.__clr_placement_new_t tag)

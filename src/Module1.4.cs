@@ -1,4 +1,5 @@
 using System;
+using m = misc;
 using System.Runtime.CompilerServices;
 using System.Security;
 using System.Runtime.InteropServices;
@@ -9,9 +10,11 @@ internal partial class Module1
     /// Sized native delete. Every call in this class passes the byte size of the object being
     /// freed, and that size must equal the one the object was allocated with.
     /// </summary>
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void @delete(void* pointer, ulong size);
+    internal static unsafe void @delete(void* pointer, ulong size)
+    {
+        NativeMemory.Free(pointer);
+    }
 
     internal static unsafe std.aqg* IdentityAqgPointer(std.aqg* _Ptr)
     {

@@ -30,12 +30,6 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static void LogBackupException(sys.Exception exp)
-	{
-		string extendedStacktrace = Util.ExceptionUtils.GetExtendedStackTrace(exp);
-		Util.DebugWin.WriteLine("Backup Exception: " + extendedStacktrace);
-	}
-
 	/// <summary>
 	/// These closure initializers store only the owner pointer as a 64-bit value, so the closure
 	/// never outlives that owner safely unless the caller guarantees it.

@@ -17,10 +17,6 @@ internal partial class Module1
 	{
 		return _Where;
 	}
-	static internal bool AlwaysFalse()
-	{
-		return false;
-	}
 	static internal long MaxLongValue()
 	{
 		return long.MaxValue;
