@@ -684,10 +684,10 @@ internal partial class Module1 {
     /// This releases the launcher bridge through its common Bridge base at the same address.
     /// </summary>
     internal static unsafe void DestroyLauncherBridge(galsaVo.appdomain.bridges.mwUbvsLauncherBridge* bridge) {
-        ReleaseBridge((galsaVo.appdomain.Bridge*)bridge);
+        lan((galsaVo.appdomain.Bridge*)bridge);
     }
     internal static unsafe void DestroyLauncherBridgeHolder(galsaVo.appdomain.LauncherBridgeHolder* bridge) {
-        ReleaseBridge((galsaVo.appdomain.Bridge*)bridge);
+        lan((galsaVo.appdomain.Bridge*)bridge);
     }
     /// <summary>
     /// The closure stores the address of the caller's listener pointer, not the pointer itself, so
@@ -738,7 +738,7 @@ internal partial class Module1 {
     /// ISimulationStream, and a null target comes back as null.
     /// </summary>
     internal static unsafe MeldeRix.Streaming.Model.ISimulationStream GetSimulationStream(galsaVo.appdomain.SimulationStreamBridge* bridge) {
-        return (MeldeRix.Streaming.Model.ISimulationStream)GetBridgeTarget((galsaVo.appdomain.Bridge*)bridge);
+        return (MeldeRix.Streaming.Model.ISimulationStream)laq((galsaVo.appdomain.Bridge*)bridge);
     }
     [System.Security.SecuritySafeCritical]
     internal static unsafe object GetHandleTarget(GcRootHandle* root) {
@@ -932,20 +932,20 @@ internal partial class Module1 {
     /// The print handler bridge is released through the shared Bridge release at the same address.
     /// </summary>
     internal static unsafe void DestroyPrintHandlerBridge(galsaVo.appdomain.bridges.mwPrintHandlerBridge* bridge) {
-        ReleaseBridge((galsaVo.appdomain.Bridge*)bridge);
+        lan((galsaVo.appdomain.Bridge*)bridge);
     }
     internal static unsafe void DestroyPrintHandlerHolder(galsaVo.appdomain.PrintHandlerBridgeHolder* bridge) {
-        ReleaseBridge((galsaVo.appdomain.Bridge*)bridge);
+        lan((galsaVo.appdomain.Bridge*)bridge);
     }
     /// <summary>
     /// The sync view handler bridge is released through the shared Bridge release at the same
     /// address.
     /// </summary>
     internal static unsafe void DestroySyncViewHandlerBridge(galsaVo.appdomain.bridges.mwSyncViewHandlerBridge* bridge) {
-        ReleaseBridge((galsaVo.appdomain.Bridge*)bridge);
+        lan((galsaVo.appdomain.Bridge*)bridge);
     }
     internal static unsafe void DestroySyncViewHandlerHolder(galsaVo.appdomain.SyncViewHandlerBridgeHolder* bridge) {
-        ReleaseBridge((galsaVo.appdomain.Bridge*)bridge);
+        lan((galsaVo.appdomain.Bridge*)bridge);
     }
     internal static unsafe void PushElement(std.StdAllocatorBase* vector, misc.ElementPointer* _Val) {
         PushElementCore(vector, _Val);

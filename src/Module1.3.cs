@@ -643,7 +643,7 @@ internal partial class Module1
     internal unsafe static ShortestPathRotationCommand ToShortestPathRotationCommand(mwShortestPathRotationCommand* shortestPathRotationCommand)
     {
         ShortestPathRotationCommand shortestPathRotationCommand2 = new ShortestPathRotationCommand();
-        shortestPathRotationCommand2.RotationAxis = lqb((JyHandle*)shortestPathRotationCommand);
+        shortestPathRotationCommand2.RotationAxis = ConvertMwString(ReadMwString((JyHandle*)shortestPathRotationCommand));
         return shortestPathRotationCommand2;
     }
 

@@ -998,11 +998,11 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// The value is reinterpreted as aei before kcf runs, so the two layouts must match.
+    /// The value is reinterpreted as HolderBase before ReleaseAei runs, so the two layouts must match.
     /// </summary>
     internal static void DisposeAljAei(std.alj* value)
     {
-        kcf((misc.aei*)value);
+        ReleaseAei((misc.HolderBase*)value);
     }
 
     internal static misc.Handles.__l5.NativeCallbackSlot* CastAliToAex(std.ali* value)

@@ -45,6 +45,29 @@ namespace galsaVo
 			// Skips finalization, since the native side has already been torn down here.
 			GC.SuppressFinalize(this);
 		}
+
+		~McamUbvsEventListener()
+		{
+			Dispose(false);
+		}
+
+		/// <summary>
+		/// Frees the native handlers and nulls the fields, so a second call finds nothing to free.
+		/// </summary>
+		private unsafe void pmp()
+		{
+			if (m_printHandler != null)
+			{
+				Module1.@delete(m_printHandler, (ulong)sizeof(mwPrintHandler));
+				m_printHandler = null;
+			}
+
+			if (m_syncViewHandler != null)
+			{
+				Module1.@delete(m_syncViewHandler, (ulong)sizeof(mwSyncViewHandler));
+				m_syncViewHandler = null;
+			}
+		}
 	}
 
 	internal class mwActionKeyBindingToInputGestureConverter

@@ -493,7 +493,7 @@ namespace galsaVo
 		private long _storage;
 	}
 
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 152)]
 	[NativeCppClass]
 	internal struct mwArcCommand
 	{
@@ -507,7 +507,7 @@ namespace galsaVo
 		private long _storage;
 	}
 
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 96)]
 	[NativeCppClass]
 	internal struct mwClampCommand
 	{
@@ -542,7 +542,7 @@ namespace galsaVo
 		private long _storage;
 	}
 
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 32)]
 	[NativeCppClass]
 	internal struct mwMachineMoveSegment
 	{
@@ -563,7 +563,7 @@ namespace galsaVo
 		private long _storage;
 	}
 
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 24)]
 	[NativeCppClass]
 	internal struct mwShortestPathRotationCommand
 	{
@@ -577,7 +577,7 @@ namespace galsaVo
 		private long _storage;
 	}
 
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 128)]
 	[NativeCppClass]
 	internal struct mwStockTransferCommand
 	{
@@ -591,7 +591,7 @@ namespace galsaVo
 		private long _storage;
 	}
 
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 136)]
 	[NativeCppClass]
 	internal struct mwThreadCommand
 	{
@@ -605,7 +605,7 @@ namespace galsaVo
 		private long _storage;
 	}
 
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 32)]
 	[NativeCppClass]
 	internal struct mwUbvsLauncher
 	{
@@ -622,11 +622,10 @@ namespace galsaVo.appdomain
 		private long _storage;
 	}
 
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	[NativeCppClass]
 	internal struct FunctionId
 	{
-		private long _storage;
 	}
 
 	[StructLayout(LayoutKind.Sequential)]

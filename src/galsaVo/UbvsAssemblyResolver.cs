@@ -30,6 +30,41 @@ namespace galsaVo
 		}
 
 		/// <summary>
+		/// Looks for "&lt;simple name&gt;.dll" next to this library and, for the simulator's own
+		/// domain, in the domain's base folder; a request made while one is resolving gives null.
+		/// </summary>
+		private Assembly CurrentDomain_AssemblyResolve(object sender, ResolveEventArgs args)
+		{
+			if (m_resolving)
+			{
+				return null;
+			}
+
+			m_resolving = true;
+			try
+			{
+				Assembly resolvedAssembly = null;
+				string fileName = new AssemblyName(args.Name).Name + ".dll";
+				string libraryFolder = Path.GetDirectoryName(typeof(UbvsAssemblyResolver).Assembly.Location);
+				if (!string.IsNullOrEmpty(libraryFolder))
+				{
+					TryLoadFrom(ref resolvedAssembly, Path.Combine(libraryFolder, fileName));
+				}
+
+				if (m_isubvsdomain)
+				{
+					TryLoadFrom(ref resolvedAssembly, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, fileName));
+				}
+
+				return resolvedAssembly;
+			}
+			finally
+			{
+				m_resolving = false;
+			}
+		}
+
+		/// <summary>
 		/// Returns true only when this call loaded the assembly. An already resolved assembly is
 		/// kept, and a load failure clears it to null instead of throwing.
 		/// </summary>

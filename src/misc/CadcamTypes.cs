@@ -10,35 +10,35 @@ namespace cadcam
 		private long _storage;
 	}
 
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 48)]
 	[NativeCppClass]
 	internal struct BlockAgt
 	{
 		private long _storage;
 	}
 
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 36)]
 	[NativeCppClass]
 	internal struct BlockAhr
 	{
 		private long _storage;
 	}
 
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 24)]
 	[NativeCppClass]
 	internal struct BlockJz
 	{
 		private long _storage;
 	}
 
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 12)]
 	[NativeCppClass]
 	internal struct CadPoint
 	{
 		private long _storage;
 	}
 
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 128)]
 	[NativeCppClass]
 	internal struct KiValue
 	{
@@ -52,7 +52,7 @@ namespace cadcam
 		}
 	}
 
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 64)]
 	[NativeCppClass]
 	internal struct KlValue
 	{

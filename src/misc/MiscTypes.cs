@@ -400,7 +400,7 @@ internal struct w
 	}
 }
 
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 40)]
 [NativeCppClass]
 internal struct wo
 {
@@ -426,7 +426,7 @@ namespace measures
 
 namespace misc
 {
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 16)]
 	[NativeCppClass]
 	internal struct AafRecord
 	{
@@ -440,119 +440,119 @@ namespace misc
 		private long _storage;
 	}
 
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 16)]
 	[NativeCppClass]
 	internal struct AutoPtr1
 	{
 		private long _storage;
 	}
 
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 16)]
 	[NativeCppClass]
 	internal struct AutoPtr10
 	{
 		private long _storage;
 	}
 
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 16)]
 	[NativeCppClass]
 	internal struct AutoPtr11
 	{
 		private long _storage;
 	}
 
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 16)]
 	[NativeCppClass]
 	internal struct AutoPtr12
 	{
 		private long _storage;
 	}
 
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 16)]
 	[NativeCppClass]
 	internal struct AutoPtr13
 	{
 		private long _storage;
 	}
 
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 16)]
 	[NativeCppClass]
 	internal struct AutoPtr14
 	{
 		private long _storage;
 	}
 
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 16)]
 	[NativeCppClass]
 	internal struct AutoPtr15
 	{
 		private long _storage;
 	}
 
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 16)]
 	[NativeCppClass]
 	internal struct AutoPtr16
 	{
 		private long _storage;
 	}
 
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 16)]
 	[NativeCppClass]
 	internal struct AutoPtr2
 	{
 		private long _storage;
 	}
 
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 16)]
 	[NativeCppClass]
 	internal struct AutoPtr3
 	{
 		private long _storage;
 	}
 
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 16)]
 	[NativeCppClass]
 	internal struct AutoPtr4
 	{
 		private long _storage;
 	}
 
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 16)]
 	[NativeCppClass]
 	internal struct AutoPtr5
 	{
 		private long _storage;
 	}
 
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 16)]
 	[NativeCppClass]
 	internal struct AutoPtr6
 	{
 		private long _storage;
 	}
 
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 16)]
 	[NativeCppClass]
 	internal struct AutoPtr7
 	{
 		private long _storage;
 	}
 
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 16)]
 	[NativeCppClass]
 	internal struct AutoPtr8
 	{
 		private long _storage;
 	}
 
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 16)]
 	[NativeCppClass]
 	internal struct AutoPtr9
 	{
 		private long _storage;
 	}
 
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 16)]
 	[NativeCppClass]
 	internal struct ElementPointer
 	{
@@ -589,13 +589,6 @@ namespace misc
 
 	[StructLayout(LayoutKind.Sequential)]
 	[NativeCppClass]
-	internal struct aei
-	{
-		private long _storage;
-	}
-
-	[StructLayout(LayoutKind.Sequential)]
-	[NativeCppClass]
 	internal struct aew
 	{
 		private long _storage;
@@ -608,7 +601,7 @@ namespace misc
 		private long _storage;
 	}
 
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 24)]
 	[NativeCppClass]
 	internal struct autoPtrData
 	{
@@ -636,14 +629,14 @@ namespace misc
 		private long _storage;
 	}
 
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 12)]
 	[NativeCppClass]
 	internal struct mwColor
 	{
 		private long _storage;
 	}
 
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 32)]
 	[NativeCppClass]
 	internal struct mwColorGradient
 	{
@@ -692,7 +685,7 @@ namespace misc
 		private long _storage;
 	}
 
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 32)]
 	[NativeCppClass]
 	internal struct mwstring
 	{

@@ -15,7 +15,7 @@ namespace misc
 
 		public static unsafe void Release(NativeBuffer* buffer)
 		{
-			Module1.jpi(buffer);
+			Module1.ReleaseKbData(buffer);
 		}
 	}
 }
@@ -75,7 +75,7 @@ namespace misc.Frames.__l5
 
 		public static unsafe void Destroy(PendingOperation* operation)
 		{
-			Module1.kcf((aei*)operation);
+			Module1.ReleaseAei((HolderBase*)operation);
 		}
 	}
 }
@@ -118,6 +118,6 @@ internal struct NativeWeakHandle
 
 	public static unsafe void Destroy(NativeWeakHandle* handle)
 	{
-		Module1.ljo(handle);
+		Module1.FreeWeakHandle(handle);
 	}
 }

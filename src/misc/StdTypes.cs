@@ -206,7 +206,7 @@ namespace std
 		private long _storage;
 	}
 
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 32)]
 	[NativeCppClass]
 	internal struct MfBuffer
 	{
@@ -346,7 +346,7 @@ namespace std
 		private long _storage;
 	}
 
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 32)]
 	[NativeCppClass]
 	internal struct StdTextBuffer
 	{
@@ -766,7 +766,7 @@ namespace std
 		private long _storage;
 	}
 
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 24)]
 	[NativeCppClass]
 	internal struct aqa
 	{
@@ -780,7 +780,7 @@ namespace std
 		private long _storage;
 	}
 
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 512)]
 	[NativeCppClass]
 	internal struct aqc
 	{
@@ -794,7 +794,7 @@ namespace std
 		private long _storage;
 	}
 
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 592)]
 	[NativeCppClass]
 	internal struct aqe
 	{
@@ -808,7 +808,7 @@ namespace std
 		private long _storage;
 	}
 
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 592)]
 	[NativeCppClass]
 	internal struct aqg
 	{
@@ -822,7 +822,7 @@ namespace std
 		private long _storage;
 	}
 
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 200)]
 	[NativeCppClass]
 	internal struct aqi
 	{
