@@ -4,18 +4,12 @@ using System.Threading;
 
 internal unsafe partial class Module1
 {
-    // autoPtrData (24 bytes): the int reference count at 0; the guard that ReleaseAutoPtrData2 and
-    // DestroyAutoPtrData take and give back lives at 8 (owner tag) and 16 (int depth). The owner tag
-    // is GuardTag | managed thread id, so a block whose bytes past the count were never zeroed
-    // reads as unowned instead of as held by someone.
-    private const long GuardTag = 0x4755415200000000L;
-    private const long GuardTagMask = unchecked((long)0xFFFFFFFF00000000UL);
-
+    // autoPtrData (24 bytes): the int reference count at 0; the guard that ReleaseAutoPtrData2 takes
+    // and DestroyAutoPtrData gives back is the owning managed thread id at 8 (0 = free) and the int
+    // depth at 16.
     private static long* GuardOwner(misc.autoPtrData* data) => (long*)((byte*)data + 8);
 
     private static int* GuardDepth(misc.autoPtrData* data) => (int*)((byte*)data + 16);
-
-    private static long CurrentGuardOwner() => GuardTag | (uint)Environment.CurrentManagedThreadId;
 
     /// <summary>
     /// Takes the data block's guard; re-entrant, so nested use on one thread never deadlocks.
@@ -23,26 +17,18 @@ internal unsafe partial class Module1
     internal static void ReleaseAutoPtrData2(misc.autoPtrData* data)
     {
         long* owner = GuardOwner(data);
-        long me = CurrentGuardOwner();
-        SpinWait spin = default;
-        while (true)
+        long me = Environment.CurrentManagedThreadId;
+        if (Volatile.Read(ref *owner) == me)
         {
-            long seen = Volatile.Read(ref *owner);
-            if (seen == me)
-            {
-                ++*GuardDepth(data);
-                return;
-            }
-            if ((seen & GuardTagMask) == GuardTag)
-            {
-                spin.SpinOnce();
-            }
-            else if (Interlocked.CompareExchange(ref *owner, me, seen) == seen)
-            {
-                *GuardDepth(data) = 1;
-                return;
-            }
+            ++*GuardDepth(data);
+            return;
         }
+        SpinWait spin = default;
+        while (Interlocked.CompareExchange(ref *owner, me, 0L) != 0L)
+        {
+            spin.SpinOnce();
+        }
+        *GuardDepth(data) = 1;
     }
 
     /// <summary>
@@ -50,14 +36,9 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void DestroyAutoPtrData(misc.autoPtrData* data)
     {
-        long* owner = GuardOwner(data);
-        if (Volatile.Read(ref *owner) != CurrentGuardOwner())
-        {
-            throw new SynchronizationLockException("The auto pointer data guard is not held by this thread.");
-        }
         if (--*GuardDepth(data) == 0)
         {
-            Volatile.Write(ref *owner, 0L);
+            Volatile.Write(ref *GuardOwner(data), 0L);
         }
     }
 

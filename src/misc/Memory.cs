@@ -15,7 +15,11 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void* jsn(ulong size) => AllocateNativeBlock(size);
 
-    internal static void DeallocateAbb(std.AllocatorAbb* _This) => @delete(_This, (ulong)sizeof(std.AllocatorAbb));
+    /// <summary>
+    /// AllocatorAbb is a vector of BlockJz (its first word is the pointer the iterators copy):
+    /// releasing it frees its storage.
+    /// </summary>
+    internal static void DeallocateAbb(std.AllocatorAbb* _This) => FreeVectorStorage(_This);
 
     // mes, mey and mfg tear an element down in place (the allocator's destroy): the vector
     // destructors run them on every element of one buffer, and DeleteAqiObject frees the storage
