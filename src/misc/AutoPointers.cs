@@ -71,25 +71,6 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// The whole release for holders whose callers do not take the guard themselves: guard, drop,
-    /// read the slot again, and give the guard back only if the data still exists.
-    /// </summary>
-    private static void ReleaseGuardedHolder(void* holder)
-    {
-        misc.autoPtrData* data = *(misc.autoPtrData**)holder;
-        if (data != null)
-        {
-            ReleaseAutoPtrData2(data);
-            DropHolderReference(holder);
-            data = *(misc.autoPtrData**)holder;
-            if (data != null)
-            {
-                DestroyAutoPtrData(data);
-            }
-        }
-    }
-
-    /// <summary>
     /// Makes target a second holder of source's data: one more reference, taken under the guard.
     /// Target is new storage, so nothing it held before is released.
     /// </summary>
@@ -154,10 +135,10 @@ internal unsafe partial class Module1
     internal static void ResetMemoryBlock(misc.MemoryBlock* holder) => DropHolderReference(holder);
 
     // DestroyAafRecord, DeleteAafRecord, DisposeAliAew and NativeCallbackSlot.Destroy call these
-    // without taking the guard, so they do the guarded release themselves.
-    internal static void ReleaseAaf(misc.AafRecord* record) => ReleaseGuardedHolder(record);
+    // without taking the guard: they are the whole guarded release that ReleaseAei does.
+    internal static void ReleaseAaf(misc.AafRecord* record) => ReleaseAei((misc.HolderBase*)record);
 
-    internal static void kcq(misc.aew* holder) => ReleaseGuardedHolder(holder);
+    internal static void kcq(misc.aew* holder) => ReleaseAei((misc.HolderBase*)holder);
 
     internal static misc.HolderBase* CopyHolderBase(misc.HolderBase* _This, misc.HolderBase* __self)
     {
