@@ -16,12 +16,8 @@ internal unsafe partial class Module1
     // Frees the handle and zeroes the slot, so a second call does nothing.
     internal static void FreeGcHandleSlot(void* slot)
     {
-        long value = *(long*)slot;
-        if (value != 0L)
-        {
-            GCHandle.FromIntPtr(new IntPtr(value)).Free();
-            *(long*)slot = 0L;
-        }
+        FreeGcHandleValue(*(long*)slot);
+        *(long*)slot = 0L;
     }
 
     // The token releases get the handle by value, so only the handle is freed; the token's own

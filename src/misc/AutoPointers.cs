@@ -207,12 +207,7 @@ internal unsafe partial class Module1
 
     internal static void __ExceptionPtrDestroy(void* self)
     {
-        IntPtr handle = *(IntPtr*)self;
-        if (handle != IntPtr.Zero)
-        {
-            GCHandle.FromIntPtr(handle).Free();
-        }
-        *(IntPtr*)self = IntPtr.Zero;
+        FreeGcHandleSlot(self);
         *(IntPtr*)((byte*)self + 8) = IntPtr.Zero;
     }
 
