@@ -5,23 +5,11 @@ using galsaVo.appdomain;
 internal unsafe partial class Module1
 {
     // A bridge, a NativeRefHandle and every token keep a GCHandle in IntPtr form in their first
-    // 8 bytes (GAPS.md section 2). A zero value means "holds nothing".
-
-    internal static object GetGcHandleSlotTarget(void* slot)
-    {
-        long value = *(long*)slot;
-        return value == 0L ? null : GCHandle.FromIntPtr(new IntPtr(value)).Target;
-    }
-
-    // Frees the handle and zeroes the slot, so a second call does nothing.
-    internal static void FreeGcHandleSlot(void* slot)
-    {
-        FreeGcHandleValue(*(long*)slot);
-        *(long*)slot = 0L;
-    }
+    // 8 bytes (GAPS.md section 2), so a bridge or a NativeRefHandle is read and freed as a
+    // GcRootHandle.
 
     // The token releases get the handle by value, so only the handle is freed; the token's own
-    // slot is left as it was (the callers say so).
+    // slot is left as it was (the callers say so). A zero value means "holds nothing".
     internal static void FreeGcHandleValue(long value)
     {
         if (value != 0L)
@@ -32,17 +20,17 @@ internal unsafe partial class Module1
 
     internal static object laq(Bridge* bridge)
     {
-        return GetGcHandleSlotTarget(bridge);
+        return GetHandleTarget((GcRootHandle*)bridge);
     }
 
     internal static void lan(Bridge* bridge)
     {
-        FreeGcHandleSlot(bridge);
+        FreeHandle((GcRootHandle*)bridge);
     }
 
     internal static void kfh(NativeRefHandle* handle)
     {
-        FreeGcHandleSlot(handle);
+        FreeHandle((GcRootHandle*)handle);
     }
 
     // The sync-view and launcher tokens point at their bridge: dispatching resolves the managed

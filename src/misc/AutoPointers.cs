@@ -207,7 +207,8 @@ internal unsafe partial class Module1
 
     internal static void __ExceptionPtrDestroy(void* self)
     {
-        FreeGcHandleSlot(self);
+        FreeGcHandleValue(*(long*)self);
+        *(long*)self = 0L;
         *(IntPtr*)((byte*)self + 8) = IntPtr.Zero;
     }
 
