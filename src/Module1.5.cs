@@ -47,7 +47,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static MachType ToMachType(post.mw5axMachDef.MachType machType) => machType switch
     {
-        post.mw5axMachDef.MachType._3_AXIS_MILL => MachType.FiveAxis,
+        post.mw5axMachDef.MachType._3_AXIS_MILL => MachType.ThreeAxis,
         post.mw5axMachDef.MachType._4_AXIS_MILL => MachType.FourAxis,
         post.mw5axMachDef.MachType._4_AXIS_MILL_TABLE => MachType.FourAxisTable,
         post.mw5axMachDef.MachType._5_AXIS_MILL => MachType.FiveAxis,

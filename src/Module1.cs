@@ -1290,10 +1290,13 @@ internal partial class Module1
 	static internal unsafe stdr.PointerZf* MoveAssignZf(stdr.PointerZf* self, stdr.PointerZf* _Right)
 	{
 		// The source is read before it is cleared. If self and _Right are the same slot, the final
-		// store puts the value back instead of losing it.
+		// store puts the value back instead of losing it, and the old report read after the clear
+		// is null, so nothing is released.
 		cc.mwMoveReport* report = (cc.mwMoveReport*)*(long*)_Right;
 		*(long*)_Right = 0L;
+		cc.mwMoveReport* old = (cc.mwMoveReport*)*(long*)self;
 		*(long*)self = (long)report;
+		DeleteAcaReport((stdr.PointerAca*)self, old);
 		return self;
 	}
 	static internal unsafe stdr.NullablePointerZe* InitZeWithData(stdr.NullablePointerZe* self, cc.mwMoveExtraData* _Ptr)

@@ -283,7 +283,8 @@ namespace MeldeRix.Streaming.Model.Enums
 	{
 		FourAxis,
 		FourAxisTable,
-		FiveAxis
+		FiveAxis,
+		ThreeAxis
 	}
 
 	public enum MoveProperty

@@ -63,7 +63,7 @@ namespace galsaVo.Tests
 		}
 
 		[Theory]
-		[InlineData(0, "FiveAxis")]
+		[InlineData(0, "ThreeAxis")]
 		[InlineData(1, "FourAxis")]
 		[InlineData(2, "FourAxisTable")]
 		[InlineData(3, "FiveAxis")]
