@@ -26,8 +26,8 @@ unsafe
 
 		// The gradient as the engine lays it out: its value, then the start and end colours.
 		*(double*)gradient = 3;
-		Converters.ConvertColor(Module1.paz(gradient), Color.Red);
-		Converters.ConvertColor(Module1.pba(gradient), Color.Blue);
+		Converters.ConvertColor(Module1.GetGradientStartColor(gradient), Color.Red);
+		Converters.ConvertColor(Module1.GetGradientEndColor(gradient), Color.Blue);
 		ColorGradient converted = Converters.ConvertColorGradient(gradient);
 		Console.WriteLine($"Gradient: {converted.Value}, {converted.StartColor} to {converted.EndColor}");
 	}

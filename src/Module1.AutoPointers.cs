@@ -4,8 +4,8 @@ using System.Threading;
 
 internal unsafe partial class Module1
 {
-    // autoPtrData (24 bytes): the int reference count at 0; the guard that ReleaseAutoPtrData2 takes
-    // and DestroyAutoPtrData gives back is the owning managed thread id at 8 (0 = free) and the int
+    // autoPtrData (24 bytes): the int reference count at 0; the guard that LockAutoPtrData takes
+    // and UnlockAutoPtrData gives back is the owning managed thread id at 8 (0 = free) and the int
     // depth at 16.
     private static long* GuardOwner(misc.autoPtrData* data) => (long*)((byte*)data + 8);
 
@@ -14,7 +14,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Takes the data block's guard; re-entrant, so nested use on one thread never deadlocks.
     /// </summary>
-    internal static void ReleaseAutoPtrData2(misc.autoPtrData* data)
+    internal static void LockAutoPtrData(misc.autoPtrData* data)
     {
         long* owner = GuardOwner(data);
         long me = Environment.CurrentManagedThreadId;
@@ -32,9 +32,9 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Gives back one level of the guard taken by ReleaseAutoPtrData2 on this thread.
+    /// Gives back one level of the guard taken by LockAutoPtrData on this thread.
     /// </summary>
-    internal static void DestroyAutoPtrData(misc.autoPtrData* data)
+    internal static void UnlockAutoPtrData(misc.autoPtrData* data)
     {
         if (--*GuardDepth(data) == 0)
         {
@@ -46,7 +46,7 @@ internal unsafe partial class Module1
     /// Tears the data block down (DeleteAutoPtrData frees it afterwards when asked): the guard is
     /// left free.
     /// </summary>
-    internal static void jkl(misc.autoPtrData* self)
+    internal static void DestructAutoPtrData(misc.autoPtrData* self)
     {
         *GuardDepth(self) = 0;
         Volatile.Write(ref *GuardOwner(self), 0L);
@@ -79,20 +79,16 @@ internal unsafe partial class Module1
         misc.autoPtrData* data = *(misc.autoPtrData**)source;
         if (data != null)
         {
-            ReleaseAutoPtrData2(data);
+            LockAutoPtrData(data);
             Interlocked.Increment(ref *(int*)data);
             *(misc.autoPtrData**)target = data;
-            DestroyAutoPtrData(data);
+            UnlockAutoPtrData(data);
         }
         else
         {
             *(misc.autoPtrData**)target = null;
         }
     }
-
-    internal static void jrg(misc.NativeBuffer* self) => DropHolderReference(self);
-
-    internal static void kif(misc.HolderBase* self) => DropHolderReference(self);
 
     internal static void ResetAutoPtr1(misc.AutoPtr1* holder) => DropHolderReference(holder);
 
@@ -134,11 +130,9 @@ internal unsafe partial class Module1
 
     internal static void ResetMemoryBlock(misc.MemoryBlock* holder) => DropHolderReference(holder);
 
-    // DestroyAafRecord, DeleteAafRecord, DisposeAliAew and NativeCallbackSlot.Destroy call these
-    // without taking the guard: they are the whole guarded release that ReleaseAei does.
+    // DestroyAafRecord and DeleteAafRecord call this without taking the guard: it is the whole
+    // guarded release that ReleaseAei does.
     internal static void ReleaseAaf(misc.AafRecord* record) => ReleaseAei((misc.HolderBase*)record);
-
-    internal static void kcq(misc.aew* holder) => ReleaseAei((misc.HolderBase*)holder);
 
     internal static misc.HolderBase* CopyHolderBase(misc.HolderBase* _This, misc.HolderBase* __self)
     {
@@ -197,7 +191,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// The multi-session-data holder's deleter: releases the engine object it is given.
     /// </summary>
-    internal static void lck(std.apv* deleter, galsaVo.mwMultiSessionData* _Ptr)
+    internal static void DeleteMultiSessionData(std.apv* deleter, galsaVo.mwMultiSessionData* _Ptr)
     {
         @delete(_Ptr, (ulong)sizeof(galsaVo.mwMultiSessionData));
     }

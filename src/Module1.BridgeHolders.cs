@@ -14,19 +14,19 @@ internal partial class Module1
 
 	internal static unsafe std.asd* CopyConstructList(std.asd* self, std._Exact_args_t exactArgs, std.apx* _This_arg)
 	{
-		mkk((std.apx*)self, _This_arg);
+		CopyApx((std.apx*)self, _This_arg);
 		return self;
 	}
 
 	internal static unsafe std.asf* CopyConstructMoveAttributes(std.asf* self, galsaVo.mwIOFMoveAttributes* _Arg)
 	{
-		mjy((galsaVo.mwIOFMoveAttributes*)self, _Arg);
+		CopyIofMoveAttributes((galsaVo.mwIOFMoveAttributes*)self, _Arg);
 		return self;
 	}
 
 	internal static unsafe std.asm* CopyConstructPostedMoveInfo(std.asm* self, mcamPostedMoveInfo* _Arg)
 	{
-		mkh((mcamPostedMoveInfo*)self, _Arg);
+		CopyPostedMoveInfo((mcamPostedMoveInfo*)self, _Arg);
 		return self;
 	}
 
@@ -41,12 +41,12 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// laq hands back the managed object behind the bridge; the cast throws InvalidCastException if
-	/// it is not an ISyncViewHandler.
+	/// GetBridgeTarget hands back the managed object behind the bridge; the cast throws
+	/// InvalidCastException if it is not an ISyncViewHandler.
 	/// </summary>
 	internal static unsafe ISyncViewHandler GetSyncViewHandler(galsaVo.appdomain.auz* self)
 	{
-		return (ISyncViewHandler)laq((galsaVo.appdomain.Bridge*)self);
+		return (ISyncViewHandler)GetBridgeTarget((galsaVo.appdomain.Bridge*)self);
 	}
 
 	internal static unsafe galsaVo.appdomain.bridges.mwSyncViewHandlerBridge* GetSyncViewHandlerBridge(std.avb* self)
@@ -66,12 +66,12 @@ internal partial class Module1
 
 	internal static unsafe void DispatchSyncViewToken(galsaVo.appdomain.detail.bte* token)
 	{
-		oqu(*(galsaVo.appdomain.bridges.mwSyncViewHandlerBridge**)token);
+		GetSyncViewHandler(*(galsaVo.appdomain.bridges.mwSyncViewHandlerBridge**)token);
 	}
 
 	internal static unsafe void ReleaseSyncViewToken(galsaVo.appdomain.detail.btg* token)
 	{
-		ora(*(galsaVo.appdomain.bridges.mwSyncViewHandlerBridge**)token);
+		ReleaseBridge(*(galsaVo.appdomain.bridges.mwSyncViewHandlerBridge**)token);
 	}
 
 	internal static void LogBridgeBackupException(sys.Exception exp)
@@ -82,22 +82,22 @@ internal partial class Module1
 
 	internal static unsafe void ReleaseBridge(galsaVo.appdomain.bridges.mwMultiSessionDataBridge* self)
 	{
-		lan((galsaVo.appdomain.Bridge*)self);
+		ReleaseBridge((galsaVo.appdomain.Bridge*)self);
 	}
 
 	internal static unsafe void ReleaseBridge(galsaVo.appdomain.awu* self)
 	{
-		lan((galsaVo.appdomain.Bridge*)self);
+		ReleaseBridge((galsaVo.appdomain.Bridge*)self);
 	}
 
 	internal static unsafe void ReleaseBridge(galsaVo.appdomain.bridges.mwSessionBridge* self)
 	{
-		lan((galsaVo.appdomain.Bridge*)self);
+		ReleaseBridge((galsaVo.appdomain.Bridge*)self);
 	}
 
 	internal static unsafe void ReleaseBridge(galsaVo.appdomain.azh* self)
 	{
-		lan((galsaVo.appdomain.Bridge*)self);
+		ReleaseBridge((galsaVo.appdomain.Bridge*)self);
 	}
 
 	internal static unsafe galsaVo.av.__l2.bum* InitLauncherClosure(galsaVo.av.__l2.bum* self, galsaVo.mwUbvsLauncher* _This)
@@ -129,7 +129,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe UBVS.App.IUbvsLauncher GetUbvsLauncher(galsaVo.appdomain.apf* self)
 	{
-		return (UBVS.App.IUbvsLauncher)laq((galsaVo.appdomain.Bridge*)self);
+		return (UBVS.App.IUbvsLauncher)GetBridgeTarget((galsaVo.appdomain.Bridge*)self);
 	}
 
 	internal static unsafe galsaVo.mwMultiSessionData* GetMultiSessionData(std.apl* self)
@@ -150,7 +150,7 @@ internal partial class Module1
 		// Empty (null) old pointers are skipped; only a held object is handed to the deleter.
 		if (_Ptr != null)
 		{
-			lck((std.apv*)self, _Ptr);
+			DeleteMultiSessionData((std.apv*)self, _Ptr);
 		}
 
 		return self;
@@ -177,7 +177,7 @@ internal partial class Module1
 		*(long*)self = (long)_Ptr;
 		if (_Ptr2 != null)
 		{
-			lck((std.apv*)self, _Ptr2);
+			DeleteMultiSessionData((std.apv*)self, _Ptr2);
 		}
 	}
 
@@ -264,7 +264,7 @@ internal partial class Module1
 
 	internal static unsafe void DispatchLauncherToken(galsaVo.appdomain.detail.buv* token)
 	{
-		ost(*(galsaVo.bun.__l2.buw**)token);
+		GetUbvsLauncher(*(galsaVo.bun.__l2.buw**)token);
 	}
 
 	/// <summary>

@@ -64,7 +64,7 @@ internal unsafe partial class Module1
 
     internal static bool IsEqualVn(misc.vn* _Left, misc.vn* _Right) => *(void**)_Left == *(void**)_Right;
 
-    internal static cadcam.aaj* kao(cadcam.aad* iterator) => *(cadcam.aaj**)iterator;
+    internal static cadcam.aaj* DereferenceAad(cadcam.aad* iterator) => *(cadcam.aaj**)iterator;
 
     internal static cadcam.aav* DereferenceZj(cadcam.zj* iterator) => *(cadcam.aav**)iterator;
 
@@ -169,7 +169,10 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Destructor of a vector whose elements need no teardown: frees the storage only.
+    /// Destructor of a vector whose elements need no teardown: frees the storage only. The vectors
+    /// of FunctionId and of keep-part positions (see DestroyFunctionIdRange and
+    /// DestroyKeepPartPositionRange), Xn (12-byte CadPoints) and Yu, Yv and Yw (no destroy routine
+    /// exists for their elements) are destroyed so.
     /// </summary>
     private static void FreeVectorStorage(void* vector)
     {
@@ -212,12 +215,12 @@ internal unsafe partial class Module1
     internal static void ClearElementsCore(std.StdAllocatorBase* vector) => ClearVector(vector, 16, &DestroyElementPointerSlot);
 
     // std.jy here is a vector of 64-byte elements (see ReserveJyCapacity).
-    internal static void nxi(std.jy* vector, ulong _Newcapacity) => ReserveVector(vector, 64, _Newcapacity);
+    internal static void ReserveJyStorage(std.jy* vector, ulong _Newcapacity) => ReserveVector(vector, 64, _Newcapacity);
 
     /// <summary>
     /// Appends a 24-byte handle record built from value and returns the new last element.
     /// </summary>
-    internal static std.aqa* ogu(std.apm* container, std.jy* value)
+    internal static std.aqa* AppendHandleRecord(std.apm* container, std.jy* value)
     {
         byte* slot = BeginVectorAppend(container, 24, out byte* retired, out ulong retiredBytes);
         CopyJyIntoAqa((std.apz*)container, (std.aqa*)slot, value);
@@ -225,35 +228,20 @@ internal unsafe partial class Module1
         return (std.aqa*)slot;
     }
 
-    internal static void oie(std.apr* container, galsaVo.appdomain.FunctionId* _Val)
+    internal static void AppendFunctionIdRecord(std.apr* container, galsaVo.appdomain.FunctionId* _Val)
     {
         byte* slot = BeginVectorAppend(container, 4, out byte* retired, out ulong retiredBytes);
         CopyConstructFunctionIdRange(null, (galsaVo.appdomain.FunctionId*)slot, _Val);
         EndVectorAppend(container, 4, retired, retiredBytes);
     }
 
-    internal static void lti(std.apm* vector) => DestroyVector(vector, 24, &DestroyHandleSlot);
+    internal static void DestructHandleVector(std.apm* vector) => DestroyVector(vector, 24, &DestroyHandleSlot);
 
-    internal static void ltl(std.apn* vector) => DestroyVector(vector, 512, &DestroySegmentSlot);
+    internal static void DestructSegmentVector(std.apn* vector) => DestroyVector(vector, 512, &DestroySegmentSlot);
 
-    internal static void lto(std.apo* vector) => DestroyVector(vector, 592, &DestroyAttributeSlot);
+    internal static void DestructAttributeVector(std.apo* vector) => DestroyVector(vector, 592, &DestroyAttributeSlot);
 
-    internal static void ltr(std.app* vector) => DestroyVector(vector, 592, &DestroyPostedAttributeSlot);
+    internal static void DestructPostedAttributeVector(std.app* vector) => DestroyVector(vector, 592, &DestroyPostedAttributeSlot);
 
-    internal static void ltu(std.apq* vector) => DestroyVector(vector, 200, &DestroyMoveInfoSlot);
-
-    // These element types need no teardown (see DestroyFunctionIdRange and
-    // DestroyKeepPartPositionRange; Xn holds 12-byte CadPoints; no destroy routine exists for the
-    // elements of Yu, Yv and Yw), so only the storage is freed.
-    internal static void ltx(std.apr* vector) => FreeVectorStorage(vector);
-
-    internal static void lub(std.vz* vector) => FreeVectorStorage(vector);
-
-    internal static void jys(std.ContainerYu* vector) => FreeVectorStorage(vector);
-
-    internal static void jyv(std.ContainerYv* vector) => FreeVectorStorage(vector);
-
-    internal static void jyy(std.ContainerYw* vector) => FreeVectorStorage(vector);
-
-    internal static void jzb(std.AllocatorXn* vector) => FreeVectorStorage(vector);
+    internal static void DestructMoveInfoVector(std.apq* vector) => DestroyVector(vector, 200, &DestroyMoveInfoSlot);
 }

@@ -23,8 +23,8 @@ internal partial class Module1
 
     internal static unsafe void DeallocateAqgNodes(std.aqf* __unnamed000, std.aqg* _Ptr)
     {
-        // The allocator argument is ignored, and release depends on mes alone.
-        mes(_Ptr);
+        // The allocator argument is ignored, and release depends on DestructAqg alone.
+        DestructAqg(_Ptr);
         return;
     }
 
@@ -46,7 +46,7 @@ internal partial class Module1
 
     internal static unsafe void DeallocateAqiNodes(std.aqh* __unnamed000, std.aqi* _Ptr)
     {
-        mey(_Ptr);
+        DestructAqi(_Ptr);
         return;
     }
 
@@ -84,7 +84,7 @@ internal partial class Module1
 
     internal static unsafe void DeallocateStringNodes(std.adk* __unnamed000, misc.mwstring* _Ptr)
     {
-        mfg(_Ptr);
+        DestructMwString(_Ptr);
         return;
     }
 
@@ -102,19 +102,19 @@ internal partial class Module1
     {
         // 768614336404564650 is the largest count whose product with the 24-byte element size fits
         // in 64 bits (768614336404564650 * 24 = 18446744073709551600). Larger counts are handed to
-        // jix() before the multiplication below can wrap.
+        // ThrowBadArrayLength() before the multiplication below can wrap.
         if (_Count > 768614336404564650ul)
         {
-            jix();
+            ThrowBadArrayLength();
         }
         ulong byteCount = _Count * 24ul;
         void* buffer;
-        // Requests of 4096 bytes or more go through jsn and smaller ones through @new. A zero
-        // count allocates nothing and returns null, so callers must accept a null buffer for an
-        // empty range.
+        // Requests of 4096 bytes or more go through AllocateLargeBlock and smaller ones through
+        // @new. A zero count allocates nothing and returns null, so callers must accept a null
+        // buffer for an empty range.
         if (byteCount >= 4096ul)
         {
-            buffer = jsn(byteCount);
+            buffer = AllocateLargeBlock(byteCount);
         }
         else if (byteCount != 0ul)
         {
@@ -133,13 +133,13 @@ internal partial class Module1
         // largest such product that still fits in a ulong.
         if (_Count > 36028797018963967ul)
         {
-            jix();
+            ThrowBadArrayLength();
         }
         ulong byteCount = _Count * 512ul;
         void* buffer;
         if (byteCount >= 4096ul)
         {
-            buffer = jsn(byteCount);
+            buffer = AllocateLargeBlock(byteCount);
         }
         else if (byteCount != 0ul)
         {
@@ -158,14 +158,14 @@ internal partial class Module1
         // The aqg allocator and CalcAqeByteSize use the same limit for the same size.
         if (_Count > 31160040665049918ul)
         {
-            jix();
+            ThrowBadArrayLength();
         }
         // aqe and aqg share this 592-byte element size and count limit.
         ulong byteCount = _Count * 592ul;
         void* buffer;
         if (byteCount >= 4096ul)
         {
-            buffer = jsn(byteCount);
+            buffer = AllocateLargeBlock(byteCount);
         }
         else if (byteCount != 0ul)
         {
@@ -182,13 +182,13 @@ internal partial class Module1
     {
         if (_Count > 31160040665049918ul)
         {
-            jix();
+            ThrowBadArrayLength();
         }
         ulong byteCount = _Count * 592ul;
         void* buffer;
         if (byteCount >= 4096ul)
         {
-            buffer = jsn(byteCount);
+            buffer = AllocateLargeBlock(byteCount);
         }
         else if (byteCount != 0ul)
         {
@@ -207,13 +207,13 @@ internal partial class Module1
         // 92233720368547758.08).
         if (_Count > 92233720368547758ul)
         {
-            jix();
+            ThrowBadArrayLength();
         }
         ulong byteCount = _Count * 200ul;
         void* buffer;
         if (byteCount >= 4096ul)
         {
-            buffer = jsn(byteCount);
+            buffer = AllocateLargeBlock(byteCount);
         }
         else if (byteCount != 0ul)
         {
@@ -231,13 +231,13 @@ internal partial class Module1
         // 4611686018427387903 is 2^62 - 1, so count * 4 stays at or below 2^64 - 4.
         if (_Count > 4611686018427387903ul)
         {
-            jix();
+            ThrowBadArrayLength();
         }
         ulong byteCount = _Count * 4ul;
         void* buffer;
         if (byteCount >= 4096ul)
         {
-            buffer = jsn(byteCount);
+            buffer = AllocateLargeBlock(byteCount);
         }
         else if (byteCount != 0ul)
         {
@@ -252,27 +252,27 @@ internal partial class Module1
 
     internal static unsafe void DestroyArcToken(galsaVo.appdomain.detail.arc* token)
     {
-        // Reads the first 8 bytes of the token as a 64-bit value and passes that to lte, so token
-        // must point at 8 readable bytes.
-        lte(*(long*)token);
+        // Reads the first 8 bytes of the token as a 64-bit value and passes that to
+        // FreeGcHandleValue, so token must point at 8 readable bytes.
+        FreeGcHandleValue(*(long*)token);
         return;
     }
 
     internal static unsafe void FreeAqaBlock(std.aqa* _Location)
     {
-        lui((std.JyHandle*)_Location);
+        DestructJyHandle((std.JyHandle*)_Location);
         return;
     }
 
     internal static unsafe void ReleaseAqaBlock(std.aqa* target)
     {
-        lui((std.JyHandle*)target);
+        DestructJyHandle((std.JyHandle*)target);
         return;
     }
 
     internal static unsafe void FreeAsbBlock(std.asb* target)
     {
-        lui((std.JyHandle*)target);
+        DestructJyHandle((std.JyHandle*)target);
         return;
     }
 
@@ -283,27 +283,27 @@ internal partial class Module1
 
     internal static unsafe void FreeAqcBlock(std.aqc* _Location)
     {
-        mdy(_Location);
+        DestructAqc(_Location);
         return;
     }
 
     internal static unsafe void DestroyAsdObject(std.asd* target)
     {
         // Relies on asd starting with the apx layout, since it is torn down by the apx routine
-        // mgk. ase shares the same routine and the same requirement.
-        mgk((std.apx*)target);
+        // DestructApx. ase shares the same routine and the same requirement.
+        DestructApx((std.apx*)target);
         return;
     }
 
     internal static unsafe void DestroyAseObject(std.ase* target)
     {
-        mgk((std.apx*)target);
+        DestructApx((std.apx*)target);
         return;
     }
 
     internal static unsafe void DestroyAsfMoveAttributes(std.asf* target)
     {
-        med((galsaVo.mwIOFMoveAttributes*)target);
+        DestructIofMoveAttributes((galsaVo.mwIOFMoveAttributes*)target);
         return;
     }
 
@@ -315,33 +315,33 @@ internal partial class Module1
     internal static unsafe void DestroyAshObject(std.ash* target)
     {
         // ash and asn are both torn down as asi, so both must begin with the asi layout.
-        mej((std.asi*)target);
+        DestructAsi((std.asi*)target);
         return;
     }
 
     internal static unsafe void DestroyAskObject(std.ask* target)
     {
-        // ask, asl and mwExtMoveAttributes are all destroyed through the vz routine lub, so each
-        // must stay layout-compatible with vz.
-        lub((std.vz*)target);
+        // ask, asl and mwExtMoveAttributes are all destroyed as a vz vector through
+        // FreeVectorStorage, so each must stay layout-compatible with vz.
+        FreeVectorStorage(target);
         return;
     }
 
     internal static unsafe void DestroyAslObject(std.asl* target)
     {
-        lub((std.vz*)target);
+        FreeVectorStorage(target);
         return;
     }
 
     internal static unsafe void DestroyExtMoveAttributes(galsaVo.mwExtMoveAttributes* target)
     {
-        lub((std.vz*)target);
+        FreeVectorStorage(target);
         return;
     }
 
     internal static unsafe void DestroyAsmPostedMoveInfo(std.asm* target)
     {
-        mep((mcamPostedMoveInfo*)target);
+        DestructPostedMoveInfo((mcamPostedMoveInfo*)target);
         return;
     }
 
@@ -352,7 +352,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyAsnObject(std.asn* target)
     {
-        mej((std.asi*)target);
+        DestructAsi((std.asi*)target);
         return;
     }
 
@@ -363,7 +363,7 @@ internal partial class Module1
 
     internal static unsafe void FreeAqiBlock(std.aqi* _Location)
     {
-        mey(_Location);
+        DestructAqi(_Location);
         return;
     }
 
@@ -394,7 +394,7 @@ internal partial class Module1
         // disagree.
         if (_Count > 36028797018963967ul)
         {
-            jix();
+            ThrowBadArrayLength();
         }
         return _Count * 512ul;
     }
@@ -403,7 +403,7 @@ internal partial class Module1
     {
         if (_Count > 31160040665049918ul)
         {
-            jix();
+            ThrowBadArrayLength();
         }
         return _Count * 592ul;
     }
@@ -412,7 +412,7 @@ internal partial class Module1
     {
         if (_Count > 92233720368547758ul)
         {
-            jix();
+            ThrowBadArrayLength();
         }
         return _Count * 200ul;
     }
@@ -421,7 +421,7 @@ internal partial class Module1
     {
         if (_Count > 4611686018427387903ul)
         {
-            jix();
+            ThrowBadArrayLength();
         }
         return _Count * 4ul;
     }
@@ -432,11 +432,11 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void* DeleteAqaObject(std.aqa* target, uint flags)
     {
-        lui((std.JyHandle*)target);
+        DestructJyHandle((std.JyHandle*)target);
         if ((flags & 1u) != 0u)
         {
             // This must equal the aqa object size of 24 bytes. The shortest-path rotation command
-            // is torn down by the same lui call and freed with the same size.
+            // is torn down by the same DestructJyHandle call and freed with the same size.
             @delete((void*)target, 24ul);
         }
         // The pointer is returned even when its storage was just freed, so it must not be
@@ -446,7 +446,7 @@ internal partial class Module1
 
     internal static unsafe void* DeleteAqcObject(std.aqc* target, uint flags)
     {
-        mdy(target);
+        DestructAqc(target);
         if ((flags & 1u) != 0u)
         {
             @delete((void*)target, 512ul);
@@ -456,7 +456,7 @@ internal partial class Module1
 
     internal static unsafe void* DeleteAqiObject(std.aqi* target, uint flags)
     {
-        mey(target);
+        DestructAqi(target);
         if ((flags & 1u) != 0u)
         {
             @delete((void*)target, 200ul);
@@ -466,55 +466,55 @@ internal partial class Module1
 
     internal static unsafe void DestroyApxObject(std.apx* target)
     {
-        mgk(target);
+        DestructApx(target);
         return;
     }
 
     internal static unsafe void DestroyVyObject(std.vy* target)
     {
-        mgm(target);
+        DestructVy(target);
         return;
     }
 
     internal static unsafe void DestroyVxObject(std.vx* target)
     {
-        mgn(target);
+        DestructVx(target);
         return;
     }
 
     internal static unsafe void DestroyVwObject(std.vw* target)
     {
-        mgo(target);
+        DestructVw(target);
         return;
     }
 
     internal static unsafe void DestroyVvObject(std.vv* target)
     {
-        mgp(target);
+        DestructVv(target);
         return;
     }
 
     internal static unsafe void DestroyVuObject(std.vu* target)
     {
-        mgq(target);
+        DestructVu(target);
         return;
     }
 
     internal static unsafe void DestroyVtObject(mwstd.vt* target)
     {
-        mgr(target);
+        DestructVt(target);
         return;
     }
 
     internal static unsafe void DestroyVsObject(std.vs* target)
     {
-        mgs(target);
+        DestructVs(target);
         return;
     }
 
     internal static unsafe void DestroyVrObject(std.vr* target)
     {
-        mgt(target);
+        DestructVr(target);
         return;
     }
 
@@ -569,7 +569,7 @@ internal partial class Module1
 
     internal static unsafe void* DeleteStockTransferCommand(galsaVo.mwStockTransferCommand* target, uint flags)
     {
-        mhn(target);
+        DestructStockTransferCommand(target);
         if ((flags & 1u) != 0u)
         {
             @delete((void*)target, 128ul);
@@ -643,7 +643,7 @@ internal partial class Module1
 
     internal static unsafe void CopyConstructAqaRange(std.apz* __unnamed000, std.aqa* _Ptr, std.aqa* source)
     {
-        rxm((std.JyHandle*)_Ptr, (std.JyHandle*)source);
+        CopyJyHandle((std.JyHandle*)_Ptr, (std.JyHandle*)source);
         return;
     }
 
@@ -654,7 +654,7 @@ internal partial class Module1
 
     internal static unsafe void CopyConstructAqcRange(std.aqb* __unnamed000, std.aqc* _Ptr, std.aqc* source)
     {
-        mjt(_Ptr, source);
+        CopyAqc(_Ptr, source);
         return;
     }
 
@@ -665,7 +665,7 @@ internal partial class Module1
 
     internal static unsafe void CopyConstructAqeRange(std.aqd* __unnamed000, std.aqe* _Ptr, std.aqe* source)
     {
-        mjz(_Ptr, source);
+        CopyAqe(_Ptr, source);
         return;
     }
 
@@ -676,7 +676,7 @@ internal partial class Module1
 
     internal static unsafe void CopyConstructAqgRange(std.aqf* __unnamed000, std.aqg* _Ptr, std.aqg* source)
     {
-        mki(_Ptr, source);
+        CopyAqg(_Ptr, source);
         return;
     }
 
@@ -734,23 +734,23 @@ internal partial class Module1
 
     internal static unsafe std.aqa* AssignAqa(std.aqa* _Location, std.aqa* source)
     {
-        rxm((std.JyHandle*)_Location, (std.JyHandle*)source);
+        CopyJyHandle((std.JyHandle*)_Location, (std.JyHandle*)source);
         return _Location;
     }
 
     internal static unsafe std.aqc* AssignAqc(std.aqc* _Location, std.aqc* source)
     {
-        return mjt(_Location, source);
+        return CopyAqc(_Location, source);
     }
 
     internal static unsafe std.aqe* AssignAqe(std.aqe* _Location, std.aqe* source)
     {
-        return mjz(_Location, source);
+        return CopyAqe(_Location, source);
     }
 
     internal static unsafe std.aqg* AssignAqg(std.aqg* _Location, std.aqg* source)
     {
-        return mki(_Location, source);
+        return CopyAqg(_Location, source);
     }
 
     /// <summary>
@@ -774,11 +774,11 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The first argument is ignored, and the segment is torn down as a vq through mnk.
+    /// The first argument is ignored, and the segment is torn down as a vq through DestructVq.
     /// </summary>
     internal static unsafe void DestroyMachineMoveSegment(std.ast* __unnamed000, galsaVo.mwMachineMoveSegment* _Ptr)
     {
-        mnk((std.vq*)_Ptr);
+        DestructVq((std.vq*)_Ptr);
         return;
     }
 
@@ -789,7 +789,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyArcCommand(std.asv* __unnamed000, galsaVo.mwArcCommand* _Ptr)
     {
-        mlc(_Ptr);
+        DestructArcCommand(_Ptr);
         return;
     }
 
@@ -800,7 +800,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyThreadCommand(std.asw* __unnamed000, galsaVo.mwThreadCommand* _Ptr)
     {
-        mle(_Ptr);
+        DestructThreadCommand(_Ptr);
         return;
     }
 
@@ -816,9 +816,9 @@ internal partial class Module1
 
     internal static unsafe void DestroyShortestPathRotationCommand(std.asy* __unnamed000, galsaVo.mwShortestPathRotationCommand* _Ptr)
     {
-        lui((std.JyHandle*)_Ptr);
-        // This command is released by the same lui routine used for aqa and asb blocks, so its
-        // layout must start the same way.
+        DestructJyHandle((std.JyHandle*)_Ptr);
+        // This command is released by the same DestructJyHandle routine used for aqa and asb
+        // blocks, so its layout must start the same way.
         return;
     }
 
@@ -829,7 +829,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyClampCommand(std.asz* __unnamed000, galsaVo.mwClampCommand* _Ptr)
     {
-        mll(_Ptr);
+        DestructClampCommand(_Ptr);
         return;
     }
 
@@ -843,43 +843,43 @@ internal partial class Module1
     /// </summary>
     internal static unsafe std.aqa* CopyAssignAqa(std.aqa* target, std.aqa* source)
     {
-        rxm((std.JyHandle*)target, (std.JyHandle*)source);
+        CopyJyHandle((std.JyHandle*)target, (std.JyHandle*)source);
         return target;
     }
 
     internal static unsafe std.asb* CopyAssignAsb(std.asb* target, std.asb* source)
     {
-        rxm((std.JyHandle*)target, (std.JyHandle*)source);
+        CopyJyHandle((std.JyHandle*)target, (std.JyHandle*)source);
         return target;
     }
 
     internal static unsafe std.asd* CopyAssignAsd(std.asd* target, std.asd* source)
     {
-        mkk((std.apx*)target, (std.apx*)source);
+        CopyApx((std.apx*)target, (std.apx*)source);
         return target;
     }
 
     internal static unsafe std.ase* CopyAssignAse(std.ase* target, std.ase* source)
     {
-        mkk((std.apx*)target, (std.apx*)source);
+        CopyApx((std.apx*)target, (std.apx*)source);
         return target;
     }
 
     internal static unsafe std.asf* CopyAssignAsf(std.asf* target, std.asf* source)
     {
-        mjy((galsaVo.mwIOFMoveAttributes*)target, (galsaVo.mwIOFMoveAttributes*)source);
+        CopyIofMoveAttributes((galsaVo.mwIOFMoveAttributes*)target, (galsaVo.mwIOFMoveAttributes*)source);
         return target;
     }
 
     internal static unsafe std.asg* CopyAssignAsg(std.asg* target, std.asg* source)
     {
-        rwc((mwMcamMoveInfo*)target, (mwMcamMoveInfo*)source);
+        CopyMoveInfo((mwMcamMoveInfo*)target, (mwMcamMoveInfo*)source);
         return target;
     }
 
     internal static unsafe std.asm* CopyAssignAsm(std.asm* target, std.asm* source)
     {
-        mkh((mcamPostedMoveInfo*)target, (mcamPostedMoveInfo*)source);
+        CopyPostedMoveInfo((mcamPostedMoveInfo*)target, (mcamPostedMoveInfo*)source);
         return target;
     }
 
@@ -889,25 +889,25 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ReleaseMachineMoveSegment(galsaVo.mwMachineMoveSegment* _Location)
     {
-        mnk((std.vq*)_Location);
+        DestructVq((std.vq*)_Location);
         return;
     }
 
     internal static unsafe void FinalizeMachineMoveSegment(galsaVo.mwMachineMoveSegment* target)
     {
-        mnk((std.vq*)target);
+        DestructVq((std.vq*)target);
         return;
     }
 
     internal static unsafe void ReleaseArcCommand(galsaVo.mwArcCommand* _Location)
     {
-        mlc(_Location);
+        DestructArcCommand(_Location);
         return;
     }
 
     internal static unsafe void ReleaseThreadCommand(galsaVo.mwThreadCommand* _Location)
     {
-        mle(_Location);
+        DestructThreadCommand(_Location);
         return;
     }
 
@@ -917,19 +917,19 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ReleaseShortestPathRotationCommand(galsaVo.mwShortestPathRotationCommand* _Location)
     {
-        lui((std.JyHandle*)_Location);
+        DestructJyHandle((std.JyHandle*)_Location);
         return;
     }
 
     internal static unsafe void FinalizeShortestPathRotationCommand(galsaVo.mwShortestPathRotationCommand* target)
     {
-        lui((std.JyHandle*)target);
+        DestructJyHandle((std.JyHandle*)target);
         return;
     }
 
     internal static unsafe void ReleaseClampCommand(galsaVo.mwClampCommand* _Location)
     {
-        mll(_Location);
+        DestructClampCommand(_Location);
         return;
     }
 
@@ -1075,7 +1075,7 @@ internal partial class Module1
 
     internal static unsafe void* DeleteMachineMoveSegment(galsaVo.mwMachineMoveSegment* target, uint flags)
     {
-        mnk((std.vq*)target);
+        DestructVq((std.vq*)target);
         if ((flags & 1u) != 0u)
         {
             // Teardown has to come before this free, because afterwards target no longer refers to
@@ -1087,7 +1087,7 @@ internal partial class Module1
 
     internal static unsafe void* DeleteArcCommand(galsaVo.mwArcCommand* target, uint flags)
     {
-        mlc(target);
+        DestructArcCommand(target);
         if ((flags & 1u) != 0u)
         {
             // Each command has its own size here (152, 136, 24, 96 and 128 for stock transfer).
@@ -1099,7 +1099,7 @@ internal partial class Module1
 
     internal static unsafe void* DeleteThreadCommand(galsaVo.mwThreadCommand* target, uint flags)
     {
-        mle(target);
+        DestructThreadCommand(target);
         if ((flags & 1u) != 0u)
         {
             @delete((void*)target, 136ul);
@@ -1109,7 +1109,7 @@ internal partial class Module1
 
     internal static unsafe void* DeleteShortestPathRotationCommand(galsaVo.mwShortestPathRotationCommand* target, uint flags)
     {
-        lui((std.JyHandle*)target);
+        DestructJyHandle((std.JyHandle*)target);
         if ((flags & 1u) != 0u)
         {
             @delete((void*)target, 24ul);
@@ -1119,7 +1119,7 @@ internal partial class Module1
 
     internal static unsafe void* DeleteClampCommand(galsaVo.mwClampCommand* target, uint flags)
     {
-        mll(target);
+        DestructClampCommand(target);
         if ((flags & 1u) != 0u)
         {
             @delete((void*)target, 96ul);
@@ -1129,7 +1129,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyVqObject(std.vq* target)
     {
-        mnk(target);
+        DestructVq(target);
         return;
     }
 
@@ -1253,11 +1253,12 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The first argument is ignored, and the axis value is destroyed through mol alone.
+    /// The first argument is ignored, and the axis value is destroyed through DestructAxisValue
+    /// alone.
     /// </summary>
     internal static unsafe void DestroyAxisValue(std.atr* __unnamed000, galsaVo.mwAxisValue* _Ptr)
     {
-        mol(_Ptr);
+        DestructAxisValue(_Ptr);
         return;
     }
 
@@ -1286,9 +1287,9 @@ internal partial class Module1
 
     internal static unsafe int CompareStrings(misc.mwstring* a, misc.mwstring* str)
     {
-        // StringsEqual and StringLessThan read nen's result as three-way: zero for equal strings,
-        // negative when the first orders before the second.
-        return nen((std.MfBuffer*)a, (std.MfBuffer*)str);
+        // StringsEqual and StringLessThan read CompareWideStrings' result as three-way: zero for
+        // equal strings, negative when the first orders before the second.
+        return CompareWideStrings(a, str);
     }
 
     /// <summary>
@@ -1297,13 +1298,13 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool StringsEqual(misc.mwstring* first, misc.mwstring* second)
     {
-        return nen((std.MfBuffer*)first, (std.MfBuffer*)second) == 0;
+        return CompareWideStrings(first, second) == 0;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool StringLessThan(misc.mwstring* first, misc.mwstring* second)
     {
-        return nen((std.MfBuffer*)first, (std.MfBuffer*)second) < 0;
+        return CompareWideStrings(first, second) < 0;
     }
 
     /// <summary>
@@ -1328,15 +1329,15 @@ internal partial class Module1
 
     internal static unsafe MeldeRix.Streaming.Model.Serializable<MeldeRix.TransformationMatrixManaged> ConvertTransformationMatrix(cadcam.KlValue* mat)
     {
-        // mat is dereferenced here, so it must not be null. Its value is converted by njv before
-        // being wrapped.
-        MeldeRix.Streaming.Model.Serializable<MeldeRix.TransformationMatrixManaged> matrixManaged = new MeldeRix.Streaming.Model.Serializable<MeldeRix.TransformationMatrixManaged>(njv(*mat));
+        // mat is dereferenced here, so it must not be null. Its value is converted by
+        // ToManagedMatrix before being wrapped.
+        MeldeRix.Streaming.Model.Serializable<MeldeRix.TransformationMatrixManaged> matrixManaged = new MeldeRix.Streaming.Model.Serializable<MeldeRix.TransformationMatrixManaged>(ToManagedMatrix(*mat));
         return matrixManaged;
     }
 
     internal static unsafe MeldeRix.Streaming.Model.Serializable<MeldeRix.TransformationMatrixManagedD> ConvertTransformationMatrixDouble(cadcam.KiValue* mat)
     {
-        MeldeRix.Streaming.Model.Serializable<MeldeRix.TransformationMatrixManagedD> matrixManagedD = new MeldeRix.Streaming.Model.Serializable<MeldeRix.TransformationMatrixManagedD>(njw(*mat));
+        MeldeRix.Streaming.Model.Serializable<MeldeRix.TransformationMatrixManagedD> matrixManagedD = new MeldeRix.Streaming.Model.Serializable<MeldeRix.TransformationMatrixManagedD>(ToManagedMatrix(*mat));
         return matrixManagedD;
     }
 

@@ -8,9 +8,9 @@ internal unsafe partial class Module1
     // Largest element count whose 64-byte size still fits into an unsigned 64-bit value.
     private const ulong MaxElementCountFor64ByteItems = 288230376151711743UL;
 
-    internal static std.aqa* DelegateToOgu(std.apm* container, std.jy* value)
+    internal static std.aqa* AppendHandle(std.apm* container, std.jy* value)
     {
-        return ogu(container, value);
+        return AppendHandleRecord(container, value);
     }
 
     /// <summary>
@@ -126,15 +126,16 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// A zero value means the holder owns nothing, so lui is called only for a non-zero handle. The
-    /// stored value is not reset here, and the caller must not release the same holder twice.
+    /// A zero value means the holder owns nothing, so FreeGcHandleValue is called only for a
+    /// non-zero handle. The stored value is not reset here, and the caller must not release the
+    /// same holder twice.
     /// </summary>
     internal static void ReleaseBmuHandle(std.bmu* holder)
     {
         ulong handle = *(ulong*)holder;
         if (handle != 0UL)
         {
-            lui(handle);
+            FreeGcHandleValue((long)handle);
         }
     }
 
@@ -312,9 +313,9 @@ internal unsafe partial class Module1
         return *(long*)duration;
     }
 
-    internal static void ForwardFunctionIdToOie(std.apr* container, galsaVo.appdomain.FunctionId* _Val)
+    internal static void AppendFunctionId(std.apr* container, galsaVo.appdomain.FunctionId* _Val)
     {
-        oie(container, _Val);
+        AppendFunctionIdRecord(container, _Val);
     }
 
     /// <summary>
@@ -352,16 +353,16 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Rejects any capacity whose 64-byte total would not fit in 64 bits before nxi is asked to
-    /// grow the vector. 2^58 - 1 elements is the largest request that passes.
+    /// Rejects any capacity whose 64-byte total would not fit in 64 bits before ReserveJyStorage is
+    /// asked to grow the vector. 2^58 - 1 elements is the largest request that passes.
     /// </summary>
     internal static void ReserveJyCapacity(std.jy* vector, ulong _Newcapacity)
     {
         if (_Newcapacity > MaxElementCountFor64ByteItems)
         {
-            nxh();
+            ThrowVectorTooLong();
         }
-        nxi(vector, _Newcapacity);
+        ReserveJyStorage(vector, _Newcapacity);
     }
 
     internal static std.adk* AsAdkPointer(std.adk* value)
@@ -542,13 +543,13 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Turns nen's three-way result into a strict less-than, so equal strings give false as a
-    /// strict ordering requires. The comparer argument is not consulted.
+    /// Turns CompareWideStrings' three-way result into a strict less-than, so equal strings give
+    /// false as a strict ordering requires. The comparer argument is not consulted.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool CompareStringsLess(std.bqi* comparer, misc.mwstring* _Left, misc.mwstring* _Right)
     {
-        return nen((std.mf*)_Left, (std.mf*)_Right) < 0;
+        return CompareWideStrings(_Left, _Right) < 0;
     }
 
     /// <summary>
@@ -562,15 +563,15 @@ internal unsafe partial class Module1
         // asked.
         if (_Count > MaxElementCountFor64ByteItems)
         {
-            jix();
+            ThrowBadArrayLength();
         }
         ulong byteCount = _Count * 64UL;
         void* buffer;
-        // The 4096-byte threshold picks the route. 64 items (4096 bytes) go to jsn, and 63 items
-        // (4032 bytes) go to @new.
+        // The 4096-byte threshold picks the route. 64 items (4096 bytes) go to AllocateLargeBlock,
+        // and 63 items (4032 bytes) go to @new.
         if (byteCount >= 4096UL)
         {
-            buffer = jsn(byteCount);
+            buffer = AllocateLargeBlock(byteCount);
         }
         else if (byteCount != 0UL)
         {
@@ -591,12 +592,12 @@ internal unsafe partial class Module1
 
     internal static void CopyConstructVf(cadcam.vf* _Obj, cadcam.vf* source)
     {
-        krf(_Obj, source);
+        CopyVf(_Obj, source);
     }
 
     internal static void DestroyVb(cadcam.vb* _Obj)
     {
-        ktl(_Obj);
+        DestructVb(_Obj);
     }
 
     internal static std.uo* AsUoPointer(std.uo* _Arg)
@@ -610,325 +611,322 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void ReleaseBjxToken(galsaVo.appdomain.detail.bjx* token)
     {
-        mpt(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal static void ReleaseBjyToken(galsaVo.appdomain.detail.bjy* token)
     {
-        mpw(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal static void ReleaseBjzToken(galsaVo.appdomain.detail.bjz* token)
     {
-        mpz(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
-    /// <summary>
-    /// bka and bkb tokens share mqc as their release routine.
-    /// </summary>
     internal static void ReleaseBkaToken(galsaVo.appdomain.detail.bka* token)
     {
-        mqc(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal static void ReleaseBkbToken(galsaVo.appdomain.detail.bkb* token)
     {
-        mqc(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal static void ReleaseBkcToken(galsaVo.appdomain.detail.bkc* token)
     {
-        mqg(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal static void ReleaseBkdToken(galsaVo.appdomain.detail.bkd* token)
     {
-        mqj(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal static void ReleaseBkeToken(galsaVo.appdomain.detail.bke* token)
     {
-        mqm(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal static void ReleaseBkfToken(galsaVo.appdomain.detail.bkf* token)
     {
-        mqp(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal static void ReleaseBkiToken(galsaVo.appdomain.detail.bki* token)
     {
-        mqy(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal static void ReleaseBkkToken(galsaVo.appdomain.detail.bkk* token)
     {
-        mre(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal static void ReleaseBklToken(galsaVo.appdomain.detail.bkl* token)
     {
-        mrh(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal static void ReleaseBkmToken(galsaVo.appdomain.detail.bkm* token)
     {
-        mrk(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal static void ReleaseBknToken(galsaVo.appdomain.detail.bkn* token)
     {
-        mrn(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal static void ReleaseBkoToken(galsaVo.appdomain.detail.bko* token)
     {
-        mrq(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal static void ReleaseBkpToken(galsaVo.appdomain.detail.bkp* token)
     {
-        mrt(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal static void ReleaseBkqToken(galsaVo.appdomain.detail.bkq* token)
     {
-        mrw(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal static void ReleaseBkrToken(galsaVo.appdomain.detail.bkr* token)
     {
-        msa(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal static void ReleaseBksToken(galsaVo.appdomain.detail.bks* token)
     {
-        mse(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal static void ReleaseBktToken(galsaVo.appdomain.detail.bkt* token)
     {
-        msi(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal static void ReleaseBkuToken(galsaVo.appdomain.detail.bku* token)
     {
-        msl(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal static void ReleaseBkvToken(galsaVo.appdomain.detail.bkv* token)
     {
-        mso(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal static void ReleaseBkyToken(galsaVo.appdomain.detail.bky* token)
     {
-        msx(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal static void ReleaseBkzToken(galsaVo.appdomain.detail.bkz* token)
     {
-        mta(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal static void ReleaseBlaToken(galsaVo.appdomain.detail.bla* token)
     {
-        mtd(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal static void ReleaseBlbToken(galsaVo.appdomain.detail.blb* token)
     {
-        mtg(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal static void ReleaseBlcToken(galsaVo.appdomain.detail.blc* token)
     {
-        mtj(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal static void ReleaseBldToken(galsaVo.appdomain.detail.bld* token)
     {
-        mtm(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal static void ReleaseBlfToken(galsaVo.appdomain.detail.blf* token)
     {
-        mtu(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal static void ReleaseBlgToken(galsaVo.appdomain.detail.blg* token)
     {
-        mtz(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal static void ReleaseBlhToken(galsaVo.appdomain.detail.blh* token)
     {
-        muc(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal static void ReleaseBliToken(galsaVo.appdomain.detail.bli* token)
     {
-        mui(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal static void ReleaseBljToken(galsaVo.appdomain.detail.blj* token)
     {
-        mum(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal static void ReleaseBlkToken(galsaVo.appdomain.detail.blk* token)
     {
-        mup(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal static void ReleaseBllToken(galsaVo.appdomain.detail.bll* token)
     {
-        mus(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal static void ReleaseBlmToken(galsaVo.appdomain.detail.blm* token)
     {
-        muv(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal static void ReleaseBlnToken(galsaVo.appdomain.detail.bln* token)
     {
-        muy(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal static void ReleaseBloToken(galsaVo.appdomain.detail.blo* token)
     {
-        mvc(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal static void ReleaseBlpToken(galsaVo.appdomain.detail.blp* token)
     {
-        mvf(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal static void ReleaseBlqToken(galsaVo.appdomain.detail.blq* token)
     {
-        mvi(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal static void ReleaseBlrToken(galsaVo.appdomain.detail.blr* token)
     {
-        mvl(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal static void ReleaseBlsToken(galsaVo.appdomain.detail.bls* token)
     {
-        mvo(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal static void ReleaseBltToken(galsaVo.appdomain.detail.blt* token)
     {
-        mvr(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal static void ReleaseBlwToken(galsaVo.appdomain.detail.blw* token)
     {
-        mwc(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal static void ReleaseBlyToken(galsaVo.appdomain.detail.bly* token)
     {
-        mwj(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal static void ReleaseBlzToken(galsaVo.appdomain.detail.blz* token)
     {
-        mwo(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal static void ReleaseBmaToken(galsaVo.appdomain.detail.bma* token)
     {
-        mwr(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal static void ReleaseBmbToken(galsaVo.appdomain.detail.bmb* token)
     {
-        mwv(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal static void ReleaseBmcToken(galsaVo.appdomain.detail.bmc* token)
     {
-        mwy(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal static void ReleaseBmdToken(galsaVo.appdomain.detail.bmd* token)
     {
-        mxc(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal static void ReleaseBmeToken(galsaVo.appdomain.detail.bme* token)
     {
-        mxg(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal static void ReleaseBmfToken(galsaVo.appdomain.detail.bmf* token)
     {
-        mxk(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal static void ReleaseBmgToken(galsaVo.appdomain.detail.bmg* token)
     {
-        mxn(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal static void ReleaseBmhToken(galsaVo.appdomain.detail.bmh* token)
     {
-        mxq(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal static void ReleaseBmiToken(galsaVo.appdomain.detail.bmi* token)
     {
-        mxt(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal static void ReleaseBmjToken(galsaVo.appdomain.detail.bmj* token)
     {
-        mxw(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal static void ReleaseBmlToken(galsaVo.appdomain.detail.bml* token)
     {
-        myd(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal static void ReleaseBmmToken(galsaVo.appdomain.detail.bmm* token)
     {
-        myh(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal static void ReleaseBmnToken(galsaVo.appdomain.detail.bmn* token)
     {
-        myk(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal static void ReleaseBmoToken(galsaVo.appdomain.detail.bmo* token)
     {
-        myn(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal static void ReleaseBmpToken(galsaVo.appdomain.detail.bmp* token)
     {
-        myr(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal static void ReleaseBmqToken(galsaVo.appdomain.detail.bmq* token)
     {
-        myv(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal static void ReleaseBmrToken(galsaVo.appdomain.detail.bmr* token)
     {
-        myz(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal static void ReleaseBmtToken(galsaVo.appdomain.detail.bmt* token)
     {
-        mzg(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal static misc.mwstring* CastBhaToStringPointer(std.bha* _Val)
@@ -960,7 +958,7 @@ internal unsafe partial class Module1
         // Guards the multiply below against wrapping past 2^64 - 1.
         if (_Count > MaxElementCountFor64ByteItems)
         {
-            jix();
+            ThrowBadArrayLength();
         }
         return _Count * 64UL;
     }
@@ -990,15 +988,17 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// The value is reinterpreted as aew before kcq runs, so the two layouts must match.
+    /// The value is reinterpreted as HolderBase before ReleaseAei runs, so the two layouts must
+    /// match.
     /// </summary>
     internal static void DisposeAliAew(std.ali* value)
     {
-        kcq((misc.aew*)value);
+        ReleaseAei((misc.HolderBase*)value);
     }
 
     /// <summary>
-    /// The value is reinterpreted as HolderBase before ReleaseAei runs, so the two layouts must match.
+    /// The value is reinterpreted as HolderBase before ReleaseAei runs, so the two layouts must
+    /// match.
     /// </summary>
     internal static void DisposeAljAei(std.alj* value)
     {
@@ -1027,12 +1027,12 @@ internal unsafe partial class Module1
 
     internal static cadcam.vf* AssignVfAt(cadcam.vf* _Location, cadcam.vf* source)
     {
-        return krf(_Location, source);
+        return CopyVf(_Location, source);
     }
 
     internal static cadcam.vb* DestroyVbAt(cadcam.vb* _Location)
     {
-        return ktl(_Location);
+        return DestructVb(_Location);
     }
 
     internal static std.aqi* ReadAqiFromIterator(std.aqi** _It)
@@ -1044,7 +1044,7 @@ internal unsafe partial class Module1
     {
         // The tag carries no data, so a default value is enough.
         std._Exact_args_t tag = default(std._Exact_args_t);
-        opo(_Obj, tag, move, flags, postedInfo, iofAttributes, extAttributes);
+        ConstructAqe(_Obj, tag, move, flags, postedInfo, iofAttributes, extAttributes);
     }
 
     /// <summary>
@@ -1053,28 +1053,28 @@ internal unsafe partial class Module1
     internal static void EmplaceMoveAtPointer(std.aqd* allocator, std.aqe* _Ptr, std.apx* move, mcamMoveInfo.mwMoveFlags* flags, mcamPostedMoveInfo* postedInfo, galsaVo.mwIOFMoveAttributes* iofAttributes, galsaVo.mwExtMoveAttributes* extAttributes)
     {
         std._Exact_args_t tag = default(std._Exact_args_t);
-        opo(_Ptr, tag, move, flags, postedInfo, iofAttributes, extAttributes);
+        ConstructAqe(_Ptr, tag, move, flags, postedInfo, iofAttributes, extAttributes);
     }
 
     internal static void EmplaceIntMoveFromObject(std.aqg* _Obj, std.apx* move, int* flags, mcamPostedMoveInfo* postedInfo, galsaVo.mwIOFMoveAttributes* iofAttributes, galsaVo.mwExtMoveAttributes* extAttributes)
     {
         std._Exact_args_t tag = default(std._Exact_args_t);
-        opp(_Obj, tag, move, flags, postedInfo, iofAttributes, extAttributes);
+        ConstructAqg(_Obj, tag, move, flags, postedInfo, iofAttributes, extAttributes);
     }
 
     /// <summary>
     /// As with EmplaceMoveAtPointer, the allocator is unused. Flags arrive here as a plain int
-    /// rather than mwMoveFlags, which is why this path calls opp instead of opo.
+    /// rather than mwMoveFlags, which is why this path calls ConstructAqg instead of ConstructAqe.
     /// </summary>
     internal static void EmplaceIntMoveAtPointer(std.aqf* allocator, std.aqg* _Ptr, std.apx* move, int* flags, mcamPostedMoveInfo* postedInfo, galsaVo.mwIOFMoveAttributes* iofAttributes, galsaVo.mwExtMoveAttributes* extAttributes)
     {
         std._Exact_args_t tag = default(std._Exact_args_t);
-        opp(_Ptr, tag, move, flags, postedInfo, iofAttributes, extAttributes);
+        ConstructAqg(_Ptr, tag, move, flags, postedInfo, iofAttributes, extAttributes);
     }
 
     internal static void ConstructMcamMoveFromObject(std.aqc* _Obj, mwMcamMoveInfo* moveInfo, galsaVo.mwIOFMoveAttributes* iofAttributes, std.apx* move)
     {
-        oot(_Obj, moveInfo, iofAttributes, move);
+        ConstructAqc(_Obj, moveInfo, iofAttributes, move);
     }
 
     /// <summary>
@@ -1082,14 +1082,14 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void ConstructMcamMoveAtPointer(std.aqb* allocator, std.aqc* _Ptr, mwMcamMoveInfo* moveInfo, galsaVo.mwIOFMoveAttributes* iofAttributes, std.apx* move)
     {
-        oot(_Ptr, moveInfo, iofAttributes, move);
+        ConstructAqc(_Ptr, moveInfo, iofAttributes, move);
     }
 
     internal static void CopyJyIntoAqa(std.apz* allocator, std.aqa* _Ptr, std.jy* source)
     {
         // _Ptr is reinterpreted as a jy, so an aqa slot must begin with a jy for this copy to be
         // valid.
-        mkv((std.jy*)_Ptr, source);
+        CopyJy((std.jy*)_Ptr, source);
     }
 
     internal static misc.mwstring* AsStringPointer(misc.mwstring* _Arg)
@@ -1121,14 +1121,14 @@ internal unsafe partial class Module1
     internal static std.aqe* EmplaceMoveAndReturnObject(std.aqe* target, std.apx* _This_arg, mcamMoveInfo.mwMoveFlags* flags, mcamPostedMoveInfo* postedInfo, galsaVo.mwIOFMoveAttributes* iofAttributes, galsaVo.mwExtMoveAttributes* extAttributes)
     {
         std._Exact_args_t tag = default(std._Exact_args_t);
-        opo(target, tag, _This_arg, flags, postedInfo, iofAttributes, extAttributes);
+        ConstructAqe(target, tag, _This_arg, flags, postedInfo, iofAttributes, extAttributes);
         return target;
     }
 
     internal static std.aqg* EmplaceIntMoveAndReturnObject(std.aqg* target, std.apx* _This_arg, int* flags, mcamPostedMoveInfo* postedInfo, galsaVo.mwIOFMoveAttributes* iofAttributes, galsaVo.mwExtMoveAttributes* extAttributes)
     {
         std._Exact_args_t tag = default(std._Exact_args_t);
-        opp(target, tag, _This_arg, flags, postedInfo, iofAttributes, extAttributes);
+        ConstructAqg(target, tag, _This_arg, flags, postedInfo, iofAttributes, extAttributes);
         return target;
     }
 
@@ -1150,7 +1150,7 @@ internal unsafe partial class Module1
     internal static std.aqe* EmplaceMoveAtLocation(std.aqe* _Location, std.apx* move, mcamMoveInfo.mwMoveFlags* flags, mcamPostedMoveInfo* postedInfo, galsaVo.mwIOFMoveAttributes* iofAttributes, galsaVo.mwExtMoveAttributes* extAttributes)
     {
         std._Exact_args_t tag = default(std._Exact_args_t);
-        opo(_Location, tag, move, flags, postedInfo, iofAttributes, extAttributes);
+        ConstructAqe(_Location, tag, move, flags, postedInfo, iofAttributes, extAttributes);
         return _Location;
     }
 
@@ -1162,7 +1162,7 @@ internal unsafe partial class Module1
     internal static std.aqg* EmplaceIntMoveAtLocation(std.aqg* _Location, std.apx* move, int* flags, mcamPostedMoveInfo* postedInfo, galsaVo.mwIOFMoveAttributes* iofAttributes, galsaVo.mwExtMoveAttributes* extAttributes)
     {
         std._Exact_args_t tag = default(std._Exact_args_t);
-        opp(_Location, tag, move, flags, postedInfo, iofAttributes, extAttributes);
+        ConstructAqg(_Location, tag, move, flags, postedInfo, iofAttributes, extAttributes);
         return _Location;
     }
 
@@ -1173,7 +1173,7 @@ internal unsafe partial class Module1
 
     internal static std.aqc* ConstructMcamMoveAtLocation(std.aqc* _Location, mwMcamMoveInfo* moveInfo, galsaVo.mwIOFMoveAttributes* iofAttributes, std.apx* move)
     {
-        return oot(_Location, moveInfo, iofAttributes, move);
+        return ConstructAqc(_Location, moveInfo, iofAttributes, move);
     }
 
     /// <summary>
@@ -1181,7 +1181,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static std.aqa* AssignJyAtLocation(std.aqa* _Location, std.jy* source)
     {
-        mkv((std.jy*)_Location, source);
+        CopyJy((std.jy*)_Location, source);
         return _Location;
     }
 
@@ -1212,7 +1212,7 @@ internal unsafe partial class Module1
 
     internal static std.aqa* AssignJyAndReturnAqa(std.aqa* target, std.jy* _This_arg)
     {
-        mkv((std.jy*)target, _This_arg);
+        CopyJy((std.jy*)target, _This_arg);
         return target;
     }
 
@@ -1223,54 +1223,54 @@ internal unsafe partial class Module1
 
     internal static std.aqa* AssignJyWithTag(std.aqa* target, std._Exact_args_t tag, std.jy* _This_arg)
     {
-        mkv((std.jy*)target, _This_arg);
+        CopyJy((std.jy*)target, _This_arg);
         return target;
     }
 
     internal static std.ase* AssignApxIntoAse(std.ase* target, std.apx* _Arg)
     {
         // The ase slot is treated as an apx for the copy, so the two must share layout.
-        mkk((std.apx*)target, _Arg);
+        CopyApx((std.apx*)target, _Arg);
         return target;
     }
 
     internal static std.asg* AssignMcamMoveIntoAsg(std.asg* target, mwMcamMoveInfo* _Arg)
     {
         // The asg slot is treated as an mwMcamMoveInfo for the copy.
-        rwc((mwMcamMoveInfo*)target, _Arg);
+        CopyMoveInfo((mwMcamMoveInfo*)target, _Arg);
         return target;
     }
 
     internal static std.aso* AssignMcamMoveBetween(std.aso* target, std.aso* source)
     {
         // Both aso slots are treated as mwMcamMoveInfo, so the copy depends on that shared layout.
-        rwc((mwMcamMoveInfo*)target, (mwMcamMoveInfo*)source);
+        CopyMoveInfo((mwMcamMoveInfo*)target, (mwMcamMoveInfo*)source);
         return target;
     }
 
     internal static std.asp* AssignMoveDataBetween(std.asp* target, std.asp* source)
     {
-        // Both asp slots are treated as MoveData, so jtu relies on that layout.
-        jtu((MoveData*)target, (MoveData*)source);
+        // Both asp slots are treated as MoveData, so CopyMoveData relies on that layout.
+        CopyMoveData((MoveData*)target, (MoveData*)source);
         return target;
     }
 
     internal static std.aso* AssignMcamMoveWithTag(std.aso* target, std._Exact_args_t tag, mwMcamMoveInfo* _This_arg)
     {
-        rwc((mwMcamMoveInfo*)target, _This_arg);
+        CopyMoveInfo((mwMcamMoveInfo*)target, _This_arg);
         return target;
     }
 
     internal static std.asp* AssignMoveDataFromPointer(std.asp* target, MoveData* _Arg)
     {
-        jtu((MoveData*)target, _Arg);
+        CopyMoveData((MoveData*)target, _Arg);
         return target;
     }
 
     internal static std.asb* AssignJyIntoAsb(std.asb* target, std.jy* _Arg)
     {
         // The asb slot is treated as a jy for the copy.
-        mkv((std.jy*)target, _Arg);
+        CopyJy((std.jy*)target, _Arg);
         return target;
     }
 

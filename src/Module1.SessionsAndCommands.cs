@@ -111,13 +111,13 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Bit 0 of flags decides whether the 40-byte storage is released after lip destroys the
-    /// contents, and other bits are ignored. The returned address must not be dereferenced once the
-    /// storage has been released.
+    /// Bit 0 of flags decides whether the 40-byte storage is released after ReleaseMemoryBlock
+    /// destroys the contents, and other bits are ignored. The returned address must not be
+    /// dereferenced once the storage has been released.
     /// </summary>
     internal unsafe static void* DeleteBlock(wo* block, uint flags)
     {
-        lip((MemoryBlock*)block);
+        ReleaseMemoryBlock((MemoryBlock*)block);
         if ((flags & 1U) != 0U)
         {
             delete((void*)block, 40UL);
@@ -127,7 +127,7 @@ internal partial class Module1
 
     internal unsafe static void DestroyBlock(wo* block)
     {
-        lip((MemoryBlock*)block);
+        ReleaseMemoryBlock((MemoryBlock*)block);
     }
 
     internal unsafe static void ResetDetailBlockRef(DetailBlockRef* reference, CadHandle* handle)
@@ -145,12 +145,12 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The allocator argument is unused, and the element is destroyed through lis just as in
-    /// DestroyAt.
+    /// The allocator argument is unused, and the element is destroyed through ReleaseElementPointer
+    /// just as in DestroyAt.
     /// </summary>
     internal unsafe static void DestroyElement(StdVectorBase* allocator, ElementPointer* _Ptr)
     {
-        lis(_Ptr);
+        ReleaseElementPointer(_Ptr);
     }
 
     internal unsafe static DetailBlockRef* ForwardDetailBlockRef(DetailBlockRef* _Arg)
@@ -202,20 +202,20 @@ internal partial class Module1
 
     internal unsafe static void DestroyAt(ElementPointer* _Location)
     {
-        lis(_Location);
+        ReleaseElementPointer(_Location);
     }
 
     /// <summary>
     /// The guard keeps _Count * 16 within a ulong. 1152921504606846975 is 2^60 - 1, and multiplied
-    /// by the 16-byte element size it gives 2^64 - 16. Any larger count goes to jix() instead of
-    /// wrapping. For example, 3 elements give 48 bytes.
+    /// by the 16-byte element size it gives 2^64 - 16. Any larger count goes to
+    /// ThrowBadArrayLength() instead of wrapping. For example, 3 elements give 48 bytes.
     /// </summary>
     internal static ulong GetElementByteCount(ulong _Count)
     {
         bool flag = _Count > 1152921504606846975UL;
         if (flag)
         {
-            jix();
+            ThrowBadArrayLength();
         }
         return _Count * 16UL;
     }
@@ -226,7 +226,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void* DeleteElementPointer(ElementPointer* element, uint flags)
     {
-        lis(element);
+        ReleaseElementPointer(element);
         if ((flags & 1U) != 0U)
         {
             delete((void*)element, 16UL);
@@ -241,15 +241,15 @@ internal partial class Module1
         bool flag = _Count > 1152921504606846975UL;
         if (flag)
         {
-            jix();
+            ThrowBadArrayLength();
         }
         ulong num = _Count * 16UL;
         void* ptr;
-        // Requests of 4096 bytes or more go through jsn and smaller ones through @new. The storage
-        // has to be released by the route that matches its size.
+        // Requests of 4096 bytes or more go through AllocateLargeBlock and smaller ones through
+        // @new. The storage has to be released by the route that matches its size.
         if (num >= 4096UL)
         {
-            ptr = jsn(num);
+            ptr = AllocateLargeBlock(num);
         }
         else if (num != 0UL)
         {
@@ -329,7 +329,7 @@ internal partial class Module1
 
     internal unsafe static misc.mwstring* CopyMwString(misc.mwstring* target, misc.mwstring* str)
     {
-        lng((MfBuffer*)target, (MfBuffer*)str);
+        AssignWideString((MfBuffer*)target, (MfBuffer*)str);
         return target;
     }
 
@@ -378,9 +378,9 @@ internal partial class Module1
 
     internal unsafe static IMultiSessionData GetMultiSessionData(awu* bridge)
     {
-        // The object returned by laq is cast to IMultiSessionData, so an object that does not
-        // implement it raises InvalidCastException.
-        return (IMultiSessionData)laq((Bridge*)bridge);
+        // The object returned by GetBridgeTarget is cast to IMultiSessionData, so an object that
+        // does not implement it raises InvalidCastException.
+        return (IMultiSessionData)GetBridgeTarget((Bridge*)bridge);
     }
 
     internal unsafe static mwMultiSessionDataBridge* GetMultiSessionDataBridge(std.aqk* holder)
@@ -395,7 +395,7 @@ internal partial class Module1
 
     internal unsafe static void ReleaseDataToken(awx* token)
     {
-        lnr(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal unsafe static void* PlacementNew(ulong size, void* _Where, g.__clr_placement_new_t tag)
@@ -425,7 +425,7 @@ internal partial class Module1
 
     internal unsafe static IPrintHandler GetPrintHandler(auy* bridge)
     {
-        return (IPrintHandler)laq((Bridge*)bridge);
+        return (IPrintHandler)GetBridgeTarget((Bridge*)bridge);
     }
 
     internal unsafe static mwPrintHandlerBridge* GetPrintHandlerBridge(StdIteratorB* iterator)
@@ -459,7 +459,7 @@ internal partial class Module1
 
     internal unsafe static void ReleasePrintToken(aye* token)
     {
-        lor(*(long*)token);
+        FreeGcHandleValue(*(long*)token);
     }
 
     internal unsafe static void* PlacementNew(ulong size, void* _Where, l.__clr_placement_new_t tag)
@@ -658,12 +658,12 @@ internal partial class Module1
 
     internal unsafe static void DestroySimulationStreamBridge(mwSimulationStreamBridge* bridge)
     {
-        lqo((apd*)bridge);
+        ReleaseBridge((Bridge*)bridge);
     }
 
     internal unsafe static void DestroyApeBridge(ape* bridge)
     {
-        lan((Bridge*)bridge);
+        ReleaseBridge((Bridge*)bridge);
     }
 
     /// <summary>
@@ -690,37 +690,37 @@ internal partial class Module1
 
     internal unsafe static void DestroyHandleVector(std.apm* vector)
     {
-        lti(vector);
+        DestructHandleVector(vector);
     }
 
     internal unsafe static void DestroySegmentVector(std.apn* vector)
     {
-        ltl(vector);
+        DestructSegmentVector(vector);
     }
 
     internal unsafe static void DestroyAttributeVector(std.apo* vector)
     {
-        lto(vector);
+        DestructAttributeVector(vector);
     }
 
     internal unsafe static void DestroyPostedAttributeVector(std.app* vector)
     {
-        ltr(vector);
+        DestructPostedAttributeVector(vector);
     }
 
     internal unsafe static void DestroyMoveInfoVector(std.apq* vector)
     {
-        ltu(vector);
+        DestructMoveInfoVector(vector);
     }
 
     internal unsafe static void DestroyFunctionIdVector(std.apr* vector)
     {
-        ltx(vector);
+        FreeVectorStorage(vector);
     }
 
     internal unsafe static ISession GetSession(azh* bridge)
     {
-        return (ISession)laq((Bridge*)bridge);
+        return (ISession)GetBridgeTarget((Bridge*)bridge);
     }
 
     internal unsafe static mwKeepPartPosition* GetKeepPartPositions(std.vz* vector)
@@ -730,7 +730,7 @@ internal partial class Module1
 
     internal unsafe static void DestroyKeepPartPositions(std.vz* vector)
     {
-        lub(vector);
+        FreeVectorStorage(vector);
     }
 
     /// <summary>
@@ -779,7 +779,7 @@ internal partial class Module1
 
     internal unsafe static void DestroyJyHandle(JyHandle* handle)
     {
-        lui(handle);
+        DestructJyHandle(handle);
     }
 
     internal unsafe static galsaVo.appdomain.hs.__l5.apw* InitStreamClosure(galsaVo.appdomain.hs.__l5.apw* closure, apd* _This)
@@ -1229,12 +1229,12 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Each handle slot is destroyed through lui as a JyHandle, the same call DestroyJyHandle
-    /// makes.
+    /// Each handle slot is destroyed through DestructJyHandle as a JyHandle, the same call
+    /// DestroyJyHandle makes.
     /// </summary>
     internal unsafe static void DestroyHandle(std.apz* allocator, std.aqa* _Ptr)
     {
-        lui((JyHandle*)_Ptr);
+        DestructJyHandle((JyHandle*)_Ptr);
     }
 
     /// <summary>
@@ -1257,7 +1257,7 @@ internal partial class Module1
 
     internal unsafe static void DestroySegment(std.aqb* allocator, std.aqc* _Ptr)
     {
-        mdy(_Ptr);
+        DestructAqc(_Ptr);
     }
 
     internal unsafe static std.aqc* AllocateSegmentsFor(std.aqb* _Al, ulong* _Count)
@@ -1277,7 +1277,7 @@ internal partial class Module1
 
     internal unsafe static void DestroyAttributes(std.aqd* allocator, std.aqe* _Ptr)
     {
-        meg(_Ptr);
+        DestructAqe(_Ptr);
     }
 
     internal unsafe static std.aqe* AllocateAttributesFor(std.aqd* _Al, ulong* _Count)

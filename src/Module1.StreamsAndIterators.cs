@@ -1130,12 +1130,12 @@ internal unsafe partial class Module1
         misc.autoPtrData* data = *(misc.autoPtrData**)holder;
         if (data != null)
         {
-            ReleaseAutoPtrData2(data);
+            LockAutoPtrData(data);
             DetachAutoPtr(holder);
             data = *(misc.autoPtrData**)holder;
             if (data != null)
             {
-                DestroyAutoPtrData(data);
+                UnlockAutoPtrData(data);
             }
         }
     }
@@ -1150,12 +1150,12 @@ internal unsafe partial class Module1
         misc.autoPtrData* data = *(misc.autoPtrData**)holder;
         if (data != null)
         {
-            ReleaseAutoPtrData2(data);
+            LockAutoPtrData(data);
             DetachAutoPtrXt(holder);
             data = *(misc.autoPtrData**)holder;
             if (data != null)
             {
-                DestroyAutoPtrData(data);
+                UnlockAutoPtrData(data);
             }
         }
     }

@@ -34,16 +34,12 @@ internal unsafe partial class Module1
         return leftSize < rightSize ? -1 : leftSize > rightSize ? 1 : 0;
     }
 
-    internal static int nen(std.MfBuffer* _Left, std.MfBuffer* _Right) => CompareWideStrings(_Left, _Right);
-
-    internal static int nen(std.mf* _Left, std.mf* _Right) => CompareWideStrings(_Left, _Right);
-
     /// <summary>
     /// Assigns source to target, leaving target an equal and independent copy. Target keeps its
     /// buffer when the text fits; otherwise it gets a heap buffer of capacity + 1 chars and its old
     /// heap buffer, if any, is freed.
     /// </summary>
-    internal static std.MfBuffer* lng(std.MfBuffer* target, std.MfBuffer* source)
+    internal static std.MfBuffer* AssignWideString(std.MfBuffer* target, std.MfBuffer* source)
     {
         if (target == source)
         {

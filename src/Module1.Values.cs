@@ -8,7 +8,7 @@ internal unsafe partial class Module1
     private const int ColorGradientEndOffset = 20;
 
     // Alpha is not part of the native colour; the callers drop it.
-    internal static void jkr(misc.mwColor* color, float red, float green, float blue)
+    internal static void SetColor(misc.mwColor* color, float red, float green, float blue)
     {
         float* channels = (float*)color;
         channels[0] = red;
@@ -16,17 +16,17 @@ internal unsafe partial class Module1
         channels[2] = blue;
     }
 
-    internal static double pay(misc.mwColorGradient* gradient)
+    internal static double GetGradientValue(misc.mwColorGradient* gradient)
     {
         return *(double*)gradient;
     }
 
-    internal static misc.mwColor* paz(misc.mwColorGradient* gradient)
+    internal static misc.mwColor* GetGradientStartColor(misc.mwColorGradient* gradient)
     {
         return (misc.mwColor*)((byte*)gradient + ColorGradientStartOffset);
     }
 
-    internal static misc.mwColor* pba(misc.mwColorGradient* gradient)
+    internal static misc.mwColor* GetGradientEndColor(misc.mwColorGradient* gradient)
     {
         return (misc.mwColor*)((byte*)gradient + ColorGradientEndOffset);
     }
@@ -38,8 +38,9 @@ internal unsafe partial class Module1
         return a[0] * b[0] + a[1] * b[1] + a[2] * b[2];
     }
 
-    // The square root of the dot product of two 2-float vectors: ken(v, v) is the length of v.
-    internal static float ken(cadcam.kf* left, cadcam.kf* right)
+    // The square root of the dot product of two 2-float vectors: RootOfDotProduct(v, v) is the
+    // length of v.
+    internal static float RootOfDotProduct(cadcam.kf* left, cadcam.kf* right)
     {
         float* a = (float*)left;
         float* b = (float*)right;
@@ -47,7 +48,7 @@ internal unsafe partial class Module1
     }
 
     // Matrices are 4x4, row by row: KlValue holds 16 floats, KiValue 16 doubles.
-    internal static void jjv(cadcam.KlValue* matrix)
+    internal static void SetIdentityMatrix(cadcam.KlValue* matrix)
     {
         float* values = (float*)matrix;
         for (int i = 0; i < 16; i++)
@@ -56,7 +57,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void jjw(cadcam.KiValue* matrix)
+    internal static void SetIdentityMatrix(cadcam.KiValue* matrix)
     {
         double* values = (double*)matrix;
         for (int i = 0; i < 16; i++)
@@ -65,17 +66,17 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static MeldeRix.TransformationMatrixManaged njv(cadcam.KlValue matrix)
+    internal static MeldeRix.TransformationMatrixManaged ToManagedMatrix(cadcam.KlValue matrix)
     {
         return new MeldeRix.TransformationMatrixManaged(new ReadOnlySpan<float>(&matrix, 16).ToArray());
     }
 
-    internal static MeldeRix.TransformationMatrixManagedD njw(cadcam.KiValue matrix)
+    internal static MeldeRix.TransformationMatrixManagedD ToManagedMatrix(cadcam.KiValue matrix)
     {
         return new MeldeRix.TransformationMatrixManagedD(new ReadOnlySpan<double>(&matrix, 16).ToArray());
     }
 
-    internal static cadcam.NativeTransform* pbr(cadcam.NativeTransform* target, cadcam.NativeTransform* source)
+    internal static cadcam.NativeTransform* AssignTransform(cadcam.NativeTransform* target, cadcam.NativeTransform* source)
     {
         if (target != source)
         {
@@ -85,7 +86,7 @@ internal unsafe partial class Module1
     }
 
     // The transform owns no other memory, so there is nothing to free.
-    internal static void pbs(cadcam.NativeTransform* transform)
+    internal static void DestroyTransform(cadcam.NativeTransform* transform)
     {
     }
 }

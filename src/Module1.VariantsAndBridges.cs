@@ -378,119 +378,119 @@ internal partial class Module1 {
     }
     /// <summary>
     /// Holders of this family keep their autoPtrData pointer in the first 8 bytes. The data is
-    /// released before the holder is reset, and that order must be kept in every ReleaseAutoPtrN
+    /// locked before the holder is reset, and that order must be kept in every ReleaseAutoPtrN
     /// and in ReleaseMemoryBlock and ReleaseElementPointer.
     /// </summary>
     internal static unsafe void ReleaseAutoPtr1(misc.AutoPtr1* holder) {
         misc.autoPtrData* data = *(misc.autoPtrData**)holder;
         if (data != null) {
-            ReleaseAutoPtrData2(data);
+            LockAutoPtrData(data);
             ResetAutoPtr1(holder);
             // The slot is read again after the reset because the reset may have stored another
             // pointer there. Only what the slot holds at that point gets destroyed, so the first
-            // pointer is never passed to DestroyAutoPtrData. An empty holder is left untouched.
+            // pointer is never passed to UnlockAutoPtrData. An empty holder is left untouched.
             data = *(misc.autoPtrData**)holder;
             if (data != null) {
-                DestroyAutoPtrData(data);
+                UnlockAutoPtrData(data);
             }
         }
     }
     internal static unsafe void ReleaseAutoPtr2(misc.AutoPtr2* holder) {
         misc.autoPtrData* data = *(misc.autoPtrData**)holder;
         if (data != null) {
-            ReleaseAutoPtrData2(data);
+            LockAutoPtrData(data);
             ResetAutoPtr2(holder);
             data = *(misc.autoPtrData**)holder;
             if (data != null) {
-                DestroyAutoPtrData(data);
+                UnlockAutoPtrData(data);
             }
         }
     }
     internal static unsafe void ReleaseAutoPtr9(misc.AutoPtr9* holder) {
         misc.autoPtrData* data = *(misc.autoPtrData**)holder;
         if (data != null) {
-            ReleaseAutoPtrData2(data);
+            LockAutoPtrData(data);
             ResetAutoPtr9(holder);
             data = *(misc.autoPtrData**)holder;
             if (data != null) {
-                DestroyAutoPtrData(data);
+                UnlockAutoPtrData(data);
             }
         }
     }
     internal static unsafe void ReleaseAutoPtr3(misc.AutoPtr3* holder) {
         misc.autoPtrData* data = *(misc.autoPtrData**)holder;
         if (data != null) {
-            ReleaseAutoPtrData2(data);
+            LockAutoPtrData(data);
             ResetAutoPtr3(holder);
             data = *(misc.autoPtrData**)holder;
             if (data != null) {
-                DestroyAutoPtrData(data);
+                UnlockAutoPtrData(data);
             }
         }
     }
     internal static unsafe void ReleaseAutoPtr4(misc.AutoPtr4* holder) {
         misc.autoPtrData* data = *(misc.autoPtrData**)holder;
         if (data != null) {
-            ReleaseAutoPtrData2(data);
+            LockAutoPtrData(data);
             ResetAutoPtr4(holder);
             data = *(misc.autoPtrData**)holder;
             if (data != null) {
-                DestroyAutoPtrData(data);
+                UnlockAutoPtrData(data);
             }
         }
     }
     internal static unsafe void ReleaseAutoPtr5(misc.AutoPtr5* holder) {
         misc.autoPtrData* data = *(misc.autoPtrData**)holder;
         if (data != null) {
-            ReleaseAutoPtrData2(data);
+            LockAutoPtrData(data);
             ResetAutoPtr5(holder);
             data = *(misc.autoPtrData**)holder;
             if (data != null) {
-                DestroyAutoPtrData(data);
+                UnlockAutoPtrData(data);
             }
         }
     }
     internal static unsafe void ReleaseAutoPtr8(misc.AutoPtr8* holder) {
         misc.autoPtrData* data = *(misc.autoPtrData**)holder;
         if (data != null) {
-            ReleaseAutoPtrData2(data);
+            LockAutoPtrData(data);
             ResetAutoPtr8(holder);
             data = *(misc.autoPtrData**)holder;
             if (data != null) {
-                DestroyAutoPtrData(data);
+                UnlockAutoPtrData(data);
             }
         }
     }
     internal static unsafe void ReleaseAutoPtr6(misc.AutoPtr6* holder) {
         misc.autoPtrData* data = *(misc.autoPtrData**)holder;
         if (data != null) {
-            ReleaseAutoPtrData2(data);
+            LockAutoPtrData(data);
             ResetAutoPtr6(holder);
             data = *(misc.autoPtrData**)holder;
             if (data != null) {
-                DestroyAutoPtrData(data);
+                UnlockAutoPtrData(data);
             }
         }
     }
     internal static unsafe void ReleaseAutoPtr7(misc.AutoPtr7* holder) {
         misc.autoPtrData* data = *(misc.autoPtrData**)holder;
         if (data != null) {
-            ReleaseAutoPtrData2(data);
+            LockAutoPtrData(data);
             ResetAutoPtr7(holder);
             data = *(misc.autoPtrData**)holder;
             if (data != null) {
-                DestroyAutoPtrData(data);
+                UnlockAutoPtrData(data);
             }
         }
     }
     internal static unsafe void ReleaseAutoPtr10(misc.AutoPtr10* holder) {
         misc.autoPtrData* data = *(misc.autoPtrData**)holder;
         if (data != null) {
-            ReleaseAutoPtrData2(data);
+            LockAutoPtrData(data);
             ResetAutoPtr10(holder);
             data = *(misc.autoPtrData**)holder;
             if (data != null) {
-                DestroyAutoPtrData(data);
+                UnlockAutoPtrData(data);
             }
         }
     }
@@ -581,66 +581,66 @@ internal partial class Module1 {
     internal static unsafe void ReleaseAutoPtr11(misc.AutoPtr11* holder) {
         misc.autoPtrData* data = *(misc.autoPtrData**)holder;
         if (data != null) {
-            ReleaseAutoPtrData2(data);
+            LockAutoPtrData(data);
             ResetAutoPtr11(holder);
             data = *(misc.autoPtrData**)holder;
             if (data != null) {
-                DestroyAutoPtrData(data);
+                UnlockAutoPtrData(data);
             }
         }
     }
     internal static unsafe void ReleaseAutoPtr12(misc.AutoPtr12* holder) {
         misc.autoPtrData* data = *(misc.autoPtrData**)holder;
         if (data != null) {
-            ReleaseAutoPtrData2(data);
+            LockAutoPtrData(data);
             ResetAutoPtr12(holder);
             data = *(misc.autoPtrData**)holder;
             if (data != null) {
-                DestroyAutoPtrData(data);
+                UnlockAutoPtrData(data);
             }
         }
     }
     internal static unsafe void ReleaseAutoPtr13(misc.AutoPtr13* holder) {
         misc.autoPtrData* data = *(misc.autoPtrData**)holder;
         if (data != null) {
-            ReleaseAutoPtrData2(data);
+            LockAutoPtrData(data);
             ResetAutoPtr13(holder);
             data = *(misc.autoPtrData**)holder;
             if (data != null) {
-                DestroyAutoPtrData(data);
+                UnlockAutoPtrData(data);
             }
         }
     }
     internal static unsafe void ReleaseAutoPtr14(misc.AutoPtr14* holder) {
         misc.autoPtrData* data = *(misc.autoPtrData**)holder;
         if (data != null) {
-            ReleaseAutoPtrData2(data);
+            LockAutoPtrData(data);
             ResetAutoPtr14(holder);
             data = *(misc.autoPtrData**)holder;
             if (data != null) {
-                DestroyAutoPtrData(data);
+                UnlockAutoPtrData(data);
             }
         }
     }
     internal static unsafe void ReleaseAutoPtr15(misc.AutoPtr15* holder) {
         misc.autoPtrData* data = *(misc.autoPtrData**)holder;
         if (data != null) {
-            ReleaseAutoPtrData2(data);
+            LockAutoPtrData(data);
             ResetAutoPtr15(holder);
             data = *(misc.autoPtrData**)holder;
             if (data != null) {
-                DestroyAutoPtrData(data);
+                UnlockAutoPtrData(data);
             }
         }
     }
     internal static unsafe void ReleaseAutoPtr16(misc.AutoPtr16* holder) {
         misc.autoPtrData* data = *(misc.autoPtrData**)holder;
         if (data != null) {
-            ReleaseAutoPtrData2(data);
+            LockAutoPtrData(data);
             ResetAutoPtr16(holder);
             data = *(misc.autoPtrData**)holder;
             if (data != null) {
-                DestroyAutoPtrData(data);
+                UnlockAutoPtrData(data);
             }
         }
     }
@@ -684,10 +684,10 @@ internal partial class Module1 {
     /// This releases the launcher bridge through its common Bridge base at the same address.
     /// </summary>
     internal static unsafe void DestroyLauncherBridge(galsaVo.appdomain.bridges.mwUbvsLauncherBridge* bridge) {
-        lan((galsaVo.appdomain.Bridge*)bridge);
+        ReleaseBridge((galsaVo.appdomain.Bridge*)bridge);
     }
     internal static unsafe void DestroyLauncherBridgeHolder(galsaVo.appdomain.LauncherBridgeHolder* bridge) {
-        lan((galsaVo.appdomain.Bridge*)bridge);
+        ReleaseBridge((galsaVo.appdomain.Bridge*)bridge);
     }
     /// <summary>
     /// The closure stores the address of the caller's listener pointer, not the pointer itself, so
@@ -738,7 +738,7 @@ internal partial class Module1 {
     /// ISimulationStream, and a null target comes back as null.
     /// </summary>
     internal static unsafe MeldeRix.Streaming.Model.ISimulationStream GetSimulationStream(galsaVo.appdomain.SimulationStreamBridge* bridge) {
-        return (MeldeRix.Streaming.Model.ISimulationStream)laq((galsaVo.appdomain.Bridge*)bridge);
+        return (MeldeRix.Streaming.Model.ISimulationStream)GetBridgeTarget((galsaVo.appdomain.Bridge*)bridge);
     }
     [System.Security.SecuritySafeCritical]
     internal static unsafe object GetHandleTarget(GcRootHandle* root) {
@@ -932,20 +932,20 @@ internal partial class Module1 {
     /// The print handler bridge is released through the shared Bridge release at the same address.
     /// </summary>
     internal static unsafe void DestroyPrintHandlerBridge(galsaVo.appdomain.bridges.mwPrintHandlerBridge* bridge) {
-        lan((galsaVo.appdomain.Bridge*)bridge);
+        ReleaseBridge((galsaVo.appdomain.Bridge*)bridge);
     }
     internal static unsafe void DestroyPrintHandlerHolder(galsaVo.appdomain.PrintHandlerBridgeHolder* bridge) {
-        lan((galsaVo.appdomain.Bridge*)bridge);
+        ReleaseBridge((galsaVo.appdomain.Bridge*)bridge);
     }
     /// <summary>
     /// The sync view handler bridge is released through the shared Bridge release at the same
     /// address.
     /// </summary>
     internal static unsafe void DestroySyncViewHandlerBridge(galsaVo.appdomain.bridges.mwSyncViewHandlerBridge* bridge) {
-        lan((galsaVo.appdomain.Bridge*)bridge);
+        ReleaseBridge((galsaVo.appdomain.Bridge*)bridge);
     }
     internal static unsafe void DestroySyncViewHandlerHolder(galsaVo.appdomain.SyncViewHandlerBridgeHolder* bridge) {
-        lan((galsaVo.appdomain.Bridge*)bridge);
+        ReleaseBridge((galsaVo.appdomain.Bridge*)bridge);
     }
     internal static unsafe void PushElement(std.StdAllocatorBase* vector, misc.ElementPointer* _Val) {
         PushElementCore(vector, _Val);
@@ -971,11 +971,11 @@ internal partial class Module1 {
     internal static unsafe void ReleaseMemoryBlock(misc.MemoryBlock* holder) {
         misc.autoPtrData* data = *(misc.autoPtrData**)holder;
         if (data != null) {
-            ReleaseAutoPtrData2(data);
+            LockAutoPtrData(data);
             ResetMemoryBlock(holder);
             data = *(misc.autoPtrData**)holder;
             if (data != null) {
-                DestroyAutoPtrData(data);
+                UnlockAutoPtrData(data);
             }
         }
     }
@@ -985,11 +985,11 @@ internal partial class Module1 {
     internal static unsafe void ReleaseElementPointer(misc.ElementPointer* holder) {
         misc.autoPtrData* data = *(misc.autoPtrData**)holder;
         if (data != null) {
-            ReleaseAutoPtrData2(data);
+            LockAutoPtrData(data);
             ResetElementPointer(holder);
             data = *(misc.autoPtrData**)holder;
             if (data != null) {
-                DestroyAutoPtrData(data);
+                UnlockAutoPtrData(data);
             }
         }
     }

@@ -84,12 +84,12 @@ internal partial class Module1
 	static internal unsafe void AcquireAutoPtrData(m.autoPtrData* data)
 	{
 		if (data != null)
-			ReleaseAutoPtrData2(data);
+			LockAutoPtrData(data);
 	}
 	static internal unsafe void ReleaseAutoPtrData(m.autoPtrData* data)
 	{
 		if (data != null)
-			DestroyAutoPtrData(data);
+			UnlockAutoPtrData(data);
 	}
 	static internal unsafe m.mwAutoPointerBase* ClearAutoPointer(m.mwAutoPointerBase* self)
 	{
@@ -200,11 +200,11 @@ internal partial class Module1
 	}
 	static internal unsafe void InitKiWithTag(cc.KiValue* self, cc.KiValue.kj tag)
 	{
-		jjw(self);
+		SetIdentityMatrix(self);
 	}
 	static internal unsafe void InitKlWithTag(cc.KlValue* self, cc.KlValue.km tag)
 	{
-		jjv(self);
+		SetIdentityMatrix(self);
 	}
 	static internal unsafe stdr.oi* CastMfToOi(stdr.MfBuffer* self)
 	{
@@ -315,16 +315,16 @@ internal partial class Module1
 	{
 		ulong dataAddress;
 		m.autoPtrData* data;
-		// The stored address is read once for the first call. It is read again after jrg, which
-		// receives self and may change what self holds.
+		// The stored address is read once for the first call. It is read again after
+		// DropHolderReference, which receives self and may change what self holds.
 		if ((dataAddress = (ulong)*(long*)self) != 0)
 		{
-			ReleaseAutoPtrData2((m.autoPtrData*)dataAddress);
-			jrg(self);
-			// This rereads self so that DestroyAutoPtrData acts on whatever jrg left there, not on
-			// the address read before.
+			LockAutoPtrData((m.autoPtrData*)dataAddress);
+			DropHolderReference(self);
+			// This rereads self so that UnlockAutoPtrData acts on whatever DropHolderReference left
+			// there, not on the address read before.
 			if ((data = (m.autoPtrData*)*(long*)self) != null)
-				DestroyAutoPtrData(data);
+				UnlockAutoPtrData(data);
 		}
 		return;
 	}
@@ -467,13 +467,13 @@ internal partial class Module1
 		ulong* _Capacity)
 	{
 		// The size is bumped by one before the allocation path is chosen. A capacity of 4095
-		// therefore becomes 4096 bytes and takes the jsn branch rather than @new.
+		// therefore becomes 4096 bytes and takes the AllocateLargeBlock branch rather than @new.
 		++*_Capacity;
 		ulong capacity = *_Capacity;
 		void* buffer;
 		if (capacity >= 4096)
 		{
-			buffer = jsn(capacity);
+			buffer = AllocateLargeBlock(capacity);
 		}
 		else if (capacity != 0)
 		{
@@ -579,9 +579,9 @@ internal partial class Module1
 		m.autoPtrData* self,
 		uint flags)
 	{
-		jkl(self);
-		// Bit 0 of flags decides whether the 24-byte block is freed. Without it, only jkl runs and
-		// the memory stays allocated.
+		DestructAutoPtrData(self);
+		// Bit 0 of flags decides whether the 24-byte block is freed. Without it, only
+		// DestructAutoPtrData runs and the memory stays allocated.
 		if (0 != (flags & 1))
 			delete(self, 24ul);
 		// When bit 0 was set, the returned pointer refers to freed memory and must not be
@@ -602,7 +602,7 @@ internal partial class Module1
 		void* buffer;
 		if (count >= 4096)
 		{
-			buffer = jsn(count);
+			buffer = AllocateLargeBlock(count);
 		}
 		else if (count != 0)
 		{
@@ -629,18 +629,18 @@ internal partial class Module1
 		stdr.oi* allocator,
 		ulong _Count)
 	{
-		// Counts above long.MaxValue go to jix before the doubling. Any count that passes fits in
-		// 64 bits when doubled: the largest, 2^63-1, gives 2^64-2 bytes.
+		// Counts above long.MaxValue go to ThrowBadArrayLength before the doubling. Any count that
+		// passes fits in 64 bits when doubled: the largest, 2^63-1, gives 2^64-2 bytes.
 		if (_Count > 9223372036854775807ul)
-			jix();
+			ThrowBadArrayLength();
 		ulong bytes = _Count * 2;
 		void* buffer;
-		// Requests of 4096 bytes or more go through jsn and smaller ones through @new. A count of
-		// zero allocates nothing and returns null, so callers must accept a null buffer for empty
-		// input.
+		// Requests of 4096 bytes or more go through AllocateLargeBlock and smaller ones through
+		// @new. A count of zero allocates nothing and returns null, so callers must accept a null
+		// buffer for empty input.
 		if (bytes >= 4096)
 		{
-			buffer = jsn(bytes);
+			buffer = AllocateLargeBlock(bytes);
 		}
 		else if (bytes != 0)
 		{
@@ -659,7 +659,7 @@ internal partial class Module1
 		void* buffer;
 		if (_Count >= 4096)
 		{
-			buffer = jsn(_Count);
+			buffer = AllocateLargeBlock(_Count);
 		}
 		else if (_Count != 0)
 		{
@@ -675,7 +675,7 @@ internal partial class Module1
 	{
 		if (_Bytes >= 4096)
 		{
-			return jsn(_Bytes);
+			return AllocateLargeBlock(_Bytes);
 		}
 
 		if (_Bytes != 0)
@@ -690,7 +690,7 @@ internal partial class Module1
 		// This uses the same limit as AllocateChars, so the doubling below cannot wrap past
 		// ulong.MaxValue.
 		if (_Count > 9223372036854775807ul) 
-			jix();
+			ThrowBadArrayLength();
 		return _Count * 2;
 	}
 	static internal ulong ReturnCount(ulong _Count)
@@ -755,13 +755,13 @@ internal partial class Module1
 		m.mwAutoPointerBase* self,
 		m.autoPtrData* pData)
 	{
-		// ReleaseAutoPtrData2 runs on the new data before it is stored, and DestroyAutoPtrData
+		// LockAutoPtrData runs on the new data before it is stored, and UnlockAutoPtrData
 		// runs after. Both calls are skipped for null, and null is still stored.
 		if (pData != null)
-			ReleaseAutoPtrData2(pData);
+			LockAutoPtrData(pData);
 		*(long*)self = (long)pData;
 		if (pData != null)
-			DestroyAutoPtrData(pData);
+			UnlockAutoPtrData(pData);
 		return self;
 	}
 	static internal unsafe void ChangeUnitsIfScaleOne(
@@ -800,7 +800,7 @@ internal partial class Module1
 		cc.mwMoveExtraDataIndirectValue* self,
 		cc.mwMoveExtraDataIndirectValue* other)
 	{
-		*(long*)self = (long)jtn(other);
+		*(long*)self = (long)CloneMoveExtraData(other);
 		return self;
 	}
 	static internal unsafe void ReleaseUy(m.uy* self)
@@ -809,7 +809,7 @@ internal partial class Module1
 	}
 	static internal unsafe void ReleaseParserException(m.mwParserException* self)
 	{
-		jua((m.mwException*)self);
+		DestructException((m.mwException*)self);
 	}
 	static internal int ZeroInt()
 	{
@@ -853,19 +853,19 @@ internal partial class Module1
 	}
 	static internal unsafe void ReleaseYu(stdr.ContainerYu* self)
 	{
-		jys(self);
+		FreeVectorStorage(self);
 	}
 	static internal unsafe void ReleaseYv(stdr.ContainerYv* self)
 	{
-		jyv(self);
+		FreeVectorStorage(self);
 	}
 	static internal unsafe void ReleaseYw(stdr.ContainerYw* self)
 	{
-		jyy(self);
+		FreeVectorStorage(self);
 	}
 	static internal unsafe void ReleaseXn(stdr.AllocatorXn* self)
 	{
-		jzb(self);
+		FreeVectorStorage(self);
 	}
 	static internal unsafe cc.mwMoveExtraData* GetMoveExtraData(stdr.NullablePointerZe* self)
 	{
@@ -889,7 +889,7 @@ internal partial class Module1
 		// the free, so it must not be used again without being reset.
 		if ((reportAddress = (ulong)*(long*)self) != 0)
 		{
-			kbq((stdr.adj*)(reportAddress));
+			DestructMoveReport((stdr.adj*)(reportAddress));
 			delete((void*)reportAddress, 24ul);
 		}
 	}
@@ -916,7 +916,7 @@ internal partial class Module1
 	}
 	static internal unsafe cc.aaj* GetAajFromIterator(cc.aad* self)
 	{
-		return kao(self);
+		return DereferenceAad(self);
 	}
 	static internal unsafe bool AlwaysTrue(cc.aaj* self, float value)
 	{
@@ -1024,10 +1024,10 @@ internal partial class Module1
 	}
 	static internal unsafe void DeleteAcaReport(stdr.PointerAca* self, cc.mwMoveReport* _Ptr)
 	{
-		// kbq runs before the 24-byte block is released, and null is ignored.
+		// DestructMoveReport runs before the 24-byte block is released, and null is ignored.
 		if (_Ptr != null)
 		{
-			kbq((stdr.adj*)_Ptr);
+			DestructMoveReport((stdr.adj*)_Ptr);
 			delete(_Ptr, 24UL);
 		}
 	}
@@ -1043,7 +1043,7 @@ internal partial class Module1
 	}
 	static internal unsafe void ReleaseAcb(stdr.PointerAcb* self)
 	{
-		kbg(self);
+		DestructAcb(self);
 	}
 	static internal unsafe stdr.AllocatorAbe* CopyAssignAbe(stdr.AllocatorAbe* self, stdr.AllocatorAbe* other)
 	{
@@ -1072,9 +1072,9 @@ internal partial class Module1
 	}
 	static internal unsafe void* DestroyMoveReportWithFlags(cc.mwMoveReport* self, uint flags)
 	{
-		kbq((stdr.adj*)self);
-		// Bit 0 of flags frees the 24-byte block after kbq. Otherwise the memory is left to the
-		// caller.
+		DestructMoveReport((stdr.adj*)self);
+		// Bit 0 of flags frees the 24-byte block after DestructMoveReport. Otherwise the memory is
+		// left to the caller.
 		if (0 != (flags & 1))
 			delete(self, 24ul);
 		return self;
@@ -1101,7 +1101,7 @@ internal partial class Module1
 	}
 	static internal unsafe void ReleaseMoveReport(cc.mwMoveReport* self)
 	{
-		kbq((stdr.adj*)self);
+		DestructMoveReport((stdr.adj*)self);
 	}
 	static internal unsafe stdr.PointerAcn* InitAcnWithNode(
 		stdr.PointerAcn* self,
@@ -1142,13 +1142,13 @@ internal partial class Module1
 		// 18446744073709551600, which still fits below 18446744073709551615, so the byte count
 		// cannot wrap.
 		if (_Count > 209622091746699450ul)
-			jix();
+			ThrowBadArrayLength();
 		// Each node occupies 88 bytes, so 3 nodes need 264 bytes and take the @new path.
 		ulong bytes = _Count * 88;
 		void* buffer;
 		if (bytes >= 4096)
 		{
-			buffer = jsn(bytes);
+			buffer = AllocateLargeBlock(bytes);
 		}
 		else if (bytes != 0)
 		{
@@ -1202,12 +1202,12 @@ internal partial class Module1
 	}
 	static internal unsafe void ReleaseAdj(stdr.adj* self)
 	{
-		kbq(self);
+		DestructMoveReport(self);
 	}
 	static internal unsafe float GetFloatLength(cc.kf* self)
 	{
-		// The same pointer is passed as both arguments to ken.
-		return ken(self, self);
+		// The same pointer is passed as both arguments to RootOfDotProduct.
+		return RootOfDotProduct(self, self);
 	}
 	static internal unsafe long DistanceUj(stdr.uj* self, stdr.uj* _Right)
 	{
@@ -1276,14 +1276,14 @@ internal partial class Module1
 	{
 		ulong dataAddress;
 		m.autoPtrData* data;
-		// This has the same shape as ReleaseKbData, with kif in place of jrg: the pointer is
-		// reread after kif before DestroyAutoPtrData runs.
+		// This has the same shape as ReleaseKbData: the pointer is reread after DropHolderReference
+		// before UnlockAutoPtrData runs.
 		if ((dataAddress = (ulong)*(long*)self) != 0)
 		{
-			ReleaseAutoPtrData2((m.autoPtrData*)dataAddress);
-			kif(self);
+			LockAutoPtrData((m.autoPtrData*)dataAddress);
+			DropHolderReference(self);
 			if ((data = (m.autoPtrData*)*(long*)self) != null)
-				DestroyAutoPtrData(data);
+				UnlockAutoPtrData(data);
 		}
 		return;
 	}

@@ -40,25 +40,23 @@ internal unsafe partial class Module1
     internal static misc.mwException.ExceptionData* CopyExceptionData(misc.mwException.ExceptionData* target, misc.mwException.ExceptionData* source) => CopyRecord(target, source, sizeof(misc.mwException.ExceptionData));
     internal static cadcam.BlockAgt* CopyBlockAgt(cadcam.BlockAgt* target, cadcam.BlockAgt* source) => CopyRecord(target, source, sizeof(cadcam.BlockAgt));
     internal static cadcam.BlockAhr* CopyBlockAhr(cadcam.BlockAhr* target, cadcam.BlockAhr* source) => CopyRecord(target, source, sizeof(cadcam.BlockAhr));
-    internal static cadcam.vf* krf(cadcam.vf* target, cadcam.vf* source) => CopyRecord(target, source, sizeof(cadcam.vf));
+    internal static cadcam.vf* CopyVf(cadcam.vf* target, cadcam.vf* source) => CopyRecord(target, source, sizeof(cadcam.vf));
     internal static MoveData* CopyMoveData(MoveData* target, MoveData* source) => CopyRecord(target, source, MoveDataSize);
-    internal static MoveData* jtu(MoveData* target, MoveData* source) => CopyRecord(target, source, MoveDataSize);
     internal static mwMcamMoveInfo* CopyMoveInfo(mwMcamMoveInfo* target, mwMcamMoveInfo* source) => CopyRecord(target, source, McamMoveInfoSize);
-    internal static mwMcamMoveInfo* rwc(mwMcamMoveInfo* target, mwMcamMoveInfo* source) => CopyRecord(target, source, McamMoveInfoSize);
-    internal static std.apx* mkk(std.apx* target, std.apx* source) => CopyRecord(target, source, SegmentHolderSize);
-    internal static galsaVo.mwIOFMoveAttributes* mjy(galsaVo.mwIOFMoveAttributes* target, galsaVo.mwIOFMoveAttributes* source) => CopyRecord(target, source, IofAttributesSize);
-    internal static mcamPostedMoveInfo* mkh(mcamPostedMoveInfo* target, mcamPostedMoveInfo* source) => CopyRecord(target, source, PostedInfoSize);
-    internal static std.jy* mkv(std.jy* target, std.jy* source) => CopyRecord(target, source, VectorSize);
-    internal static std.JyHandle* rxm(std.JyHandle* target, std.JyHandle* source) => CopyRecord(target, source, VectorSize);
-    internal static std.aqc* mjt(std.aqc* target, std.aqc* source) => CopyRecord(target, source, sizeof(std.aqc));
-    internal static std.aqe* mjz(std.aqe* target, std.aqe* source) => CopyRecord(target, source, sizeof(std.aqe));
-    internal static std.aqg* mki(std.aqg* target, std.aqg* source) => CopyRecord(target, source, sizeof(std.aqg));
+    internal static std.apx* CopyApx(std.apx* target, std.apx* source) => CopyRecord(target, source, SegmentHolderSize);
+    internal static galsaVo.mwIOFMoveAttributes* CopyIofMoveAttributes(galsaVo.mwIOFMoveAttributes* target, galsaVo.mwIOFMoveAttributes* source) => CopyRecord(target, source, IofAttributesSize);
+    internal static mcamPostedMoveInfo* CopyPostedMoveInfo(mcamPostedMoveInfo* target, mcamPostedMoveInfo* source) => CopyRecord(target, source, PostedInfoSize);
+    internal static std.jy* CopyJy(std.jy* target, std.jy* source) => CopyRecord(target, source, VectorSize);
+    internal static std.JyHandle* CopyJyHandle(std.JyHandle* target, std.JyHandle* source) => CopyRecord(target, source, VectorSize);
+    internal static std.aqc* CopyAqc(std.aqc* target, std.aqc* source) => CopyRecord(target, source, sizeof(std.aqc));
+    internal static std.aqe* CopyAqe(std.aqe* target, std.aqe* source) => CopyRecord(target, source, sizeof(std.aqe));
+    internal static std.aqg* CopyAqg(std.aqg* target, std.aqg* source) => CopyRecord(target, source, sizeof(std.aqg));
 
     /// <summary>
     /// Copy of an indirect value: a new 16-byte extra-data block with its own copy of the 24-byte
     /// report it points to, both freed later by DeleteMoveExtraData. Null gives null.
     /// </summary>
-    internal static cadcam.mwMoveExtraData* jtn(cadcam.mwMoveExtraDataIndirectValue* source)
+    internal static cadcam.mwMoveExtraData* CloneMoveExtraData(cadcam.mwMoveExtraDataIndirectValue* source)
     {
         byte* data = *(byte**)source;
         if (data == null)
@@ -75,67 +73,61 @@ internal unsafe partial class Module1
 
     // Destroys.
     internal static void DestroyMoveData(MoveData* record) => DestroyEngineRecord(record);
-    internal static cadcam.vb* ktl(cadcam.vb* record) => DestroyEngineRecord(record);
-    internal static void kbq(std.adj* report) => DestroyEngineRecord(report);
-    internal static void kbg(std.PointerAcb* record) => DestroyEngineRecord(record);
-    internal static void jua(misc.mwException* exception) => DestroyEngineRecord(exception);
-    internal static void lui(std.JyHandle* record) => DestroyEngineRecord(record);
-    internal static void mdy(std.aqc* record) => DestroyEngineRecord(record);
-    internal static void med(galsaVo.mwIOFMoveAttributes* record) => DestroyEngineRecord(record);
-    internal static void meg(std.aqe* record) => DestroyEngineRecord(record);
-    internal static void mej(std.asi* record) => DestroyEngineRecord(record);
-    internal static void mep(mcamPostedMoveInfo* record) => DestroyEngineRecord(record);
-    internal static void mgk(std.apx* record) => DestroyEngineRecord(record);
-    internal static void mgm(std.vy* record) => DestroyEngineRecord(record);
-    internal static void mgn(std.vx* record) => DestroyEngineRecord(record);
-    internal static void mgo(std.vw* record) => DestroyEngineRecord(record);
-    internal static void mgp(std.vv* record) => DestroyEngineRecord(record);
-    internal static void mgq(std.vu* record) => DestroyEngineRecord(record);
-    internal static void mgr(mwstd.vt* record) => DestroyEngineRecord(record);
-    internal static void mgs(std.vs* record) => DestroyEngineRecord(record);
-    internal static void mgt(std.vr* record) => DestroyEngineRecord(record);
-    internal static void mhn(galsaVo.mwStockTransferCommand* command) => DestroyEngineRecord(command);
-    internal static void mlc(galsaVo.mwArcCommand* command) => DestroyEngineRecord(command);
-    internal static void mle(galsaVo.mwThreadCommand* command) => DestroyEngineRecord(command);
-    internal static void mll(galsaVo.mwClampCommand* command) => DestroyEngineRecord(command);
-    internal static void mnk(std.vq* segment) => DestroyEngineRecord(segment);
-    internal static void mol(galsaVo.mwAxisValue* value) => DestroyEngineRecord(value);
+    internal static cadcam.vb* DestructVb(cadcam.vb* record) => DestroyEngineRecord(record);
+    internal static void DestructMoveReport(std.adj* report) => DestroyEngineRecord(report);
+    internal static void DestructAcb(std.PointerAcb* record) => DestroyEngineRecord(record);
+    internal static void DestructException(misc.mwException* exception) => DestroyEngineRecord(exception);
+    internal static void DestructJyHandle(std.JyHandle* record) => DestroyEngineRecord(record);
+    internal static void DestructAqc(std.aqc* record) => DestroyEngineRecord(record);
+    internal static void DestructIofMoveAttributes(galsaVo.mwIOFMoveAttributes* record) => DestroyEngineRecord(record);
+    internal static void DestructAqe(std.aqe* record) => DestroyEngineRecord(record);
+    internal static void DestructAsi(std.asi* record) => DestroyEngineRecord(record);
+    internal static void DestructPostedMoveInfo(mcamPostedMoveInfo* record) => DestroyEngineRecord(record);
+    internal static void DestructApx(std.apx* record) => DestroyEngineRecord(record);
+    internal static void DestructVy(std.vy* record) => DestroyEngineRecord(record);
+    internal static void DestructVx(std.vx* record) => DestroyEngineRecord(record);
+    internal static void DestructVw(std.vw* record) => DestroyEngineRecord(record);
+    internal static void DestructVv(std.vv* record) => DestroyEngineRecord(record);
+    internal static void DestructVu(std.vu* record) => DestroyEngineRecord(record);
+    internal static void DestructVt(mwstd.vt* record) => DestroyEngineRecord(record);
+    internal static void DestructVs(std.vs* record) => DestroyEngineRecord(record);
+    internal static void DestructVr(std.vr* record) => DestroyEngineRecord(record);
+    internal static void DestructStockTransferCommand(galsaVo.mwStockTransferCommand* command) => DestroyEngineRecord(command);
+    internal static void DestructArcCommand(galsaVo.mwArcCommand* command) => DestroyEngineRecord(command);
+    internal static void DestructThreadCommand(galsaVo.mwThreadCommand* command) => DestroyEngineRecord(command);
+    internal static void DestructClampCommand(galsaVo.mwClampCommand* command) => DestroyEngineRecord(command);
+    internal static void DestructVq(std.vq* segment) => DestroyEngineRecord(segment);
+    internal static void DestructAxisValue(galsaVo.mwAxisValue* value) => DestroyEngineRecord(value);
     internal static void DestroyLauncher(galsaVo.mwUbvsLauncher* launcher) => DestroyEngineRecord(launcher);
     internal static void ReleaseShapeOwner(cadcam.ShapeOwner* owner) => DestroyEngineRecord(owner);
-
-    // These hold this library's own auto pointers and GC handle, so their destroys are the
-    // library's releases.
-    internal static void lip(misc.MemoryBlock* block) => ReleaseMemoryBlock(block);
-    internal static void lis(misc.ElementPointer* element) => ReleaseElementPointer(element);
-    internal static void lqo(apd* bridge) => lan((galsaVo.appdomain.Bridge*)bridge);
 
     // Move records, built from the parts given (layout above).
     private static void BuildMoveRecord(byte* record, std.apx* move, int flags, mcamPostedMoveInfo* postedInfo, galsaVo.mwIOFMoveAttributes* iofAttributes, galsaVo.mwExtMoveAttributes* extAttributes)
     {
         CopyRecord(record, (byte*)extAttributes, ExtAttributesSize);
-        mjy((galsaVo.mwIOFMoveAttributes*)(record + 24), iofAttributes);
-        mkh((mcamPostedMoveInfo*)(record + 400), postedInfo);
+        CopyIofMoveAttributes((galsaVo.mwIOFMoveAttributes*)(record + 24), iofAttributes);
+        CopyPostedMoveInfo((mcamPostedMoveInfo*)(record + 400), postedInfo);
         *(int*)(record + 576) = flags;
-        mkk((std.apx*)(record + 584), move);
+        CopyApx((std.apx*)(record + 584), move);
     }
 
-    internal static std.aqe* opo(std.aqe* record, std._Exact_args_t tag, std.apx* move, mcamMoveInfo.mwMoveFlags* flags, mcamPostedMoveInfo* postedInfo, galsaVo.mwIOFMoveAttributes* iofAttributes, galsaVo.mwExtMoveAttributes* extAttributes)
+    internal static std.aqe* ConstructAqe(std.aqe* record, std._Exact_args_t tag, std.apx* move, mcamMoveInfo.mwMoveFlags* flags, mcamPostedMoveInfo* postedInfo, galsaVo.mwIOFMoveAttributes* iofAttributes, galsaVo.mwExtMoveAttributes* extAttributes)
     {
         BuildMoveRecord((byte*)record, move, (int)*flags, postedInfo, iofAttributes, extAttributes);
         return record;
     }
 
-    internal static std.aqg* opp(std.aqg* record, std._Exact_args_t tag, std.apx* move, int* flags, mcamPostedMoveInfo* postedInfo, galsaVo.mwIOFMoveAttributes* iofAttributes, galsaVo.mwExtMoveAttributes* extAttributes)
+    internal static std.aqg* ConstructAqg(std.aqg* record, std._Exact_args_t tag, std.apx* move, int* flags, mcamPostedMoveInfo* postedInfo, galsaVo.mwIOFMoveAttributes* iofAttributes, galsaVo.mwExtMoveAttributes* extAttributes)
     {
         BuildMoveRecord((byte*)record, move, *flags, postedInfo, iofAttributes, extAttributes);
         return record;
     }
 
-    internal static std.aqc* oot(std.aqc* record, mwMcamMoveInfo* moveInfo, galsaVo.mwIOFMoveAttributes* iofAttributes, std.apx* move)
+    internal static std.aqc* ConstructAqc(std.aqc* record, mwMcamMoveInfo* moveInfo, galsaVo.mwIOFMoveAttributes* iofAttributes, std.apx* move)
     {
-        mkk((std.apx*)record, move);
-        mjy((galsaVo.mwIOFMoveAttributes*)((byte*)record + 8), iofAttributes);
-        rwc((mwMcamMoveInfo*)((byte*)record + 384), moveInfo);
+        CopyApx((std.apx*)record, move);
+        CopyIofMoveAttributes((galsaVo.mwIOFMoveAttributes*)((byte*)record + 8), iofAttributes);
+        CopyMoveInfo((mwMcamMoveInfo*)((byte*)record + 384), moveInfo);
         return record;
     }
 
@@ -144,7 +136,7 @@ internal unsafe partial class Module1
     internal static std.aqe* ConstructMoveRecord(std.apo* result, std.apx* move, mcamMoveInfo.mwMoveFlags* flags, mcamPostedMoveInfo* postedInfo, galsaVo.mwIOFMoveAttributes* iofAttributes, galsaVo.mwExtMoveAttributes* extAttributes)
     {
         std.aqe* record = (std.aqe*)BeginVectorAppend(result, (ulong)sizeof(std.aqe), out byte* retired, out ulong retiredBytes);
-        opo(record, default, move, flags, postedInfo, iofAttributes, extAttributes);
+        ConstructAqe(record, default, move, flags, postedInfo, iofAttributes, extAttributes);
         EndVectorAppend(result, (ulong)sizeof(std.aqe), retired, retiredBytes);
         return record;
     }
@@ -152,7 +144,7 @@ internal unsafe partial class Module1
     internal static std.aqg* ConstructMoveRecordWithFlags(std.app* result, std.apx* move, int* flags, mcamPostedMoveInfo* postedInfo, galsaVo.mwIOFMoveAttributes* iofAttributes, galsaVo.mwExtMoveAttributes* extAttributes)
     {
         std.aqg* record = (std.aqg*)BeginVectorAppend(result, (ulong)sizeof(std.aqg), out byte* retired, out ulong retiredBytes);
-        opp(record, default, move, flags, postedInfo, iofAttributes, extAttributes);
+        ConstructAqg(record, default, move, flags, postedInfo, iofAttributes, extAttributes);
         EndVectorAppend(result, (ulong)sizeof(std.aqg), retired, retiredBytes);
         return record;
     }
@@ -160,7 +152,7 @@ internal unsafe partial class Module1
     internal static std.aqc* ConstructMoveRecordPosted(std.apn* result, mwMcamMoveInfo* moveInfo, galsaVo.mwIOFMoveAttributes* iofAttributes, std.apx* move)
     {
         std.aqc* record = (std.aqc*)BeginVectorAppend(result, (ulong)sizeof(std.aqc), out byte* retired, out ulong retiredBytes);
-        oot(record, moveInfo, iofAttributes, move);
+        ConstructAqc(record, moveInfo, iofAttributes, move);
         EndVectorAppend(result, (ulong)sizeof(std.aqc), retired, retiredBytes);
         return record;
     }

@@ -27,7 +27,7 @@ namespace MeldeRix
 			float red = (float)(color.R / 255d);
 			float green = (float)(color.G / 255d);
 			float blue = (float)(color.B / 255d);
-			Module1.jkr(target, red, green, blue);
+			Module1.SetColor(target, red, green, blue);
 			return target;
 		}
 
@@ -91,7 +91,7 @@ namespace MeldeRix
 		{
 		   // The first accessor's value is narrowed to int; the two end colours are converted back
 		   // through the reverse ConvertColor.
-		   return new MeldeRix.ColorGradient((int)Module1.pay(colorGradient), ConvertColor(Module1.paz(colorGradient)), ConvertColor(Module1.pba(colorGradient)));
+		   return new MeldeRix.ColorGradient((int)Module1.GetGradientValue(colorGradient), ConvertColor(Module1.GetGradientStartColor(colorGradient)), ConvertColor(Module1.GetGradientEndColor(colorGradient)));
 		}
 
 		/// <summary>

@@ -18,7 +18,7 @@ namespace galsaVo
 
 		private void DisposeManaged()
 		{
-			pmp();
+			DestroyNativeHandlers();
 		}
 
 		/// <summary>
@@ -28,14 +28,15 @@ namespace galsaVo
 		[HandleProcessCorruptedStateExceptions]
 		protected virtual void Dispose(bool disposing)
 		{
-			// Both branches end in pmp(); the managed path just goes through DisposeManaged.
+			// Both branches end in DestroyNativeHandlers(); the managed path just goes through
+			// DisposeManaged.
 			if (disposing)
 			{
 				DisposeManaged();
 			}
 			else
 			{
-				pmp();
+				DestroyNativeHandlers();
 			}
 		}
 
@@ -54,7 +55,7 @@ namespace galsaVo
 		/// <summary>
 		/// Frees the native handlers and nulls the fields, so a second call finds nothing to free.
 		/// </summary>
-		private unsafe void pmp()
+		private unsafe void DestroyNativeHandlers()
 		{
 			if (m_printHandler != null)
 			{

@@ -54,13 +54,13 @@ namespace cadcam
 		{
 			if (target != null)
 			{
-				Module1.pbr(target, source);
+				Module1.AssignTransform(target, source);
 			}
 		}
 
 		public static unsafe void Destroy(NativeTransform* transform)
 		{
-			Module1.pbs(transform);
+			Module1.DestroyTransform(transform);
 		}
 	}
 }
@@ -90,7 +90,7 @@ namespace misc.Handles.__l5
 
 		public static unsafe void Destroy(NativeCallbackSlot* slot)
 		{
-			Module1.kcq((aew*)slot);
+			Module1.ReleaseAei((HolderBase*)slot);
 		}
 	}
 }
@@ -106,7 +106,7 @@ internal struct NativeRefHandle
 
 	public static unsafe void Destroy(NativeRefHandle* handle)
 	{
-		Module1.kfh(handle);
+		Module1.FreeRefHandle(handle);
 	}
 }
 

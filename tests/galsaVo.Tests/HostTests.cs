@@ -193,8 +193,8 @@ namespace galsaVo.Tests
 			}
 		}
 
-		// Dispose() and the finalizer (Dispose(false)) both free the native handlers through pmp
-		// and null them, so a second teardown frees nothing twice.
+		// Dispose() and the finalizer (Dispose(false)) both free the native handlers through
+		// DestroyNativeHandlers and null them, so a second teardown frees nothing twice.
 		[Theory]
 		[InlineData(false)]
 		[InlineData(true)]

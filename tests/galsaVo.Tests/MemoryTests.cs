@@ -66,7 +66,7 @@ namespace galsaVo.Tests
 		public void AllocatorsGiveCountTimesSizeBytesNullForZeroAndGuardTheProduct(string name, ulong size)
 		{
 			Assert.True(Allocate(name, 0) == null);
-			// Under 4096 bytes (@new) and from 4096 bytes (jsn).
+			// Under 4096 bytes (@new) and from 4096 bytes (AllocateLargeBlock).
 			foreach (ulong count in new[] { 4095 / size, (4096 + size - 1) / size })
 			{
 				void* block = Allocate(name, count);
