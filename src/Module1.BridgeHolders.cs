@@ -240,14 +240,14 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe galsaVo.mwMultiSessionData* Exchange(galsaVo.mwMultiSessionData** _Val, galsaVo.mwMultiSessionData** _New_val)
 	{
-		galsaVo.mwMultiSessionData* result = *(galsaVo.mwMultiSessionData**)_Val;
+		galsaVo.mwMultiSessionData* result = *_Val;
 		*(long*)_Val = *(long*)_New_val;
 		return result;
 	}
 
 	internal static unsafe galsaVo.mwMultiSessionData* Exchange(galsaVo.mwMultiSessionData** _Val, void** _New_val)
 	{
-		galsaVo.mwMultiSessionData* result = *(galsaVo.mwMultiSessionData**)_Val;
+		galsaVo.mwMultiSessionData* result = *_Val;
 		*(long*)_Val = *(long*)_New_val;
 		return result;
 	}
@@ -294,14 +294,14 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void Swap(galsaVo.mwSession** _Left, galsaVo.mwSession** _Right)
 	{
-		galsaVo.mwSession* _Ptr = *(galsaVo.mwSession**)_Left;
+		galsaVo.mwSession* _Ptr = *_Left;
 		*(long*)_Left = *(long*)_Right;
 		*(long*)_Right = (long)_Ptr;
 	}
 
 	internal static unsafe void Swap(galsaVo.appdomain.bridges.mwMultiSessionDataBridge** _Left, galsaVo.appdomain.bridges.mwMultiSessionDataBridge** _Right)
 	{
-		galsaVo.appdomain.bridges.mwMultiSessionDataBridge* _Ptr = *(galsaVo.appdomain.bridges.mwMultiSessionDataBridge**)_Left;
+		galsaVo.appdomain.bridges.mwMultiSessionDataBridge* _Ptr = *_Left;
 		*(long*)_Left = *(long*)_Right;
 		*(long*)_Right = (long)_Ptr;
 	}

@@ -25,7 +25,6 @@ internal partial class Module1
     {
         // The allocator argument is ignored, and release depends on DestructAqg alone.
         DestructAqg(_Ptr);
-        return;
     }
 
     internal static unsafe std.aqg* AllocateAqgBuffer(std.aqf* _Al, ulong* _Count)
@@ -47,7 +46,6 @@ internal partial class Module1
     internal static unsafe void DeallocateAqiNodes(std.aqh* __unnamed000, std.aqi* _Ptr)
     {
         DestructAqi(_Ptr);
-        return;
     }
 
     internal static unsafe std.aqi* AllocateAqiBuffer(std.aqh* _Al, ulong* _Count)
@@ -85,7 +83,6 @@ internal partial class Module1
     internal static unsafe void DeallocateStringNodes(std.adk* __unnamed000, misc.mwstring* _Ptr)
     {
         DestructMwString(_Ptr);
-        return;
     }
 
     internal static unsafe std.azj* IdentityAzjPointer(std.azj* _Arg)
@@ -95,7 +92,6 @@ internal partial class Module1
 
     internal static unsafe void ClearArpState(std.arp* state)
     {
-        return;
     }
 
     internal static unsafe std.aqa* AllocateAqaBuffer(std.apz* allocator, ulong _Count)
@@ -255,25 +251,21 @@ internal partial class Module1
         // Reads the first 8 bytes of the token as a 64-bit value and passes that to
         // FreeGcHandleValue, so token must point at 8 readable bytes.
         FreeGcHandleValue(*(long*)token);
-        return;
     }
 
     internal static unsafe void FreeAqaBlock(std.aqa* _Location)
     {
         DestructJyHandle((std.JyHandle*)_Location);
-        return;
     }
 
     internal static unsafe void ReleaseAqaBlock(std.aqa* target)
     {
         DestructJyHandle((std.JyHandle*)target);
-        return;
     }
 
     internal static unsafe void FreeAsbBlock(std.asb* target)
     {
         DestructJyHandle((std.JyHandle*)target);
-        return;
     }
 
     internal static unsafe std.aqa* IdentityAqaPointer(std.aqa* _Arg)
@@ -284,7 +276,6 @@ internal partial class Module1
     internal static unsafe void FreeAqcBlock(std.aqc* _Location)
     {
         DestructAqc(_Location);
-        return;
     }
 
     internal static unsafe void DestroyAsdObject(std.asd* target)
@@ -292,19 +283,16 @@ internal partial class Module1
         // Relies on asd starting with the apx layout, since it is torn down by the apx routine
         // DestructApx. ase shares the same routine and the same requirement.
         DestructApx((std.apx*)target);
-        return;
     }
 
     internal static unsafe void DestroyAseObject(std.ase* target)
     {
         DestructApx((std.apx*)target);
-        return;
     }
 
     internal static unsafe void DestroyAsfMoveAttributes(std.asf* target)
     {
         DestructIofMoveAttributes((galsaVo.mwIOFMoveAttributes*)target);
-        return;
     }
 
     internal static unsafe std.aqc* IdentityAqcPointer(std.aqc* _Arg)
@@ -316,7 +304,6 @@ internal partial class Module1
     {
         // ash and asn are both torn down as asi, so both must begin with the asi layout.
         DestructAsi((std.asi*)target);
-        return;
     }
 
     internal static unsafe void DestroyAskObject(std.ask* target)
@@ -324,25 +311,21 @@ internal partial class Module1
         // ask, asl and mwExtMoveAttributes are all destroyed as a vz vector through
         // FreeVectorStorage, so each must stay layout-compatible with vz.
         FreeVectorStorage(target);
-        return;
     }
 
     internal static unsafe void DestroyAslObject(std.asl* target)
     {
         FreeVectorStorage(target);
-        return;
     }
 
     internal static unsafe void DestroyExtMoveAttributes(galsaVo.mwExtMoveAttributes* target)
     {
         FreeVectorStorage(target);
-        return;
     }
 
     internal static unsafe void DestroyAsmPostedMoveInfo(std.asm* target)
     {
         DestructPostedMoveInfo((mcamPostedMoveInfo*)target);
-        return;
     }
 
     internal static unsafe std.aqe* IdentityAqePointer(std.aqe* _Arg)
@@ -353,7 +336,6 @@ internal partial class Module1
     internal static unsafe void DestroyAsnObject(std.asn* target)
     {
         DestructAsi((std.asi*)target);
-        return;
     }
 
     internal static unsafe std.aqg* IdentityAqgPointerAlt(std.aqg* _Arg)
@@ -364,7 +346,6 @@ internal partial class Module1
     internal static unsafe void FreeAqiBlock(std.aqi* _Location)
     {
         DestructAqi(_Location);
-        return;
     }
 
     internal static unsafe std.aqi** IdentityAqiRef(std.aqi** _Arg)
@@ -437,11 +418,11 @@ internal partial class Module1
         {
             // This must equal the aqa object size of 24 bytes. The shortest-path rotation command
             // is torn down by the same DestructJyHandle call and freed with the same size.
-            @delete((void*)target, 24ul);
+            @delete(target, 24ul);
         }
         // The pointer is returned even when its storage was just freed, so it must not be
         // dereferenced after a call with bit 0 set.
-        return (void*)target;
+        return target;
     }
 
     internal static unsafe void* DeleteAqcObject(std.aqc* target, uint flags)
@@ -449,9 +430,9 @@ internal partial class Module1
         DestructAqc(target);
         if ((flags & 1u) != 0u)
         {
-            @delete((void*)target, 512ul);
+            @delete(target, 512ul);
         }
-        return (void*)target;
+        return target;
     }
 
     internal static unsafe void* DeleteAqiObject(std.aqi* target, uint flags)
@@ -459,68 +440,58 @@ internal partial class Module1
         DestructAqi(target);
         if ((flags & 1u) != 0u)
         {
-            @delete((void*)target, 200ul);
+            @delete(target, 200ul);
         }
-        return (void*)target;
+        return target;
     }
 
     internal static unsafe void DestroyApxObject(std.apx* target)
     {
         DestructApx(target);
-        return;
     }
 
     internal static unsafe void DestroyVyObject(std.vy* target)
     {
         DestructVy(target);
-        return;
     }
 
     internal static unsafe void DestroyVxObject(std.vx* target)
     {
         DestructVx(target);
-        return;
     }
 
     internal static unsafe void DestroyVwObject(std.vw* target)
     {
         DestructVw(target);
-        return;
     }
 
     internal static unsafe void DestroyVvObject(std.vv* target)
     {
         DestructVv(target);
-        return;
     }
 
     internal static unsafe void DestroyVuObject(std.vu* target)
     {
         DestructVu(target);
-        return;
     }
 
     internal static unsafe void DestroyVtObject(mwstd.vt* target)
     {
         DestructVt(target);
-        return;
     }
 
     internal static unsafe void DestroyVsObject(std.vs* target)
     {
         DestructVs(target);
-        return;
     }
 
     internal static unsafe void DestroyVrObject(std.vr* target)
     {
         DestructVr(target);
-        return;
     }
 
     internal static unsafe void ClearBadState(std.bad* state)
     {
-        return;
     }
 
     /// <summary>
@@ -572,9 +543,9 @@ internal partial class Module1
         DestructStockTransferCommand(target);
         if ((flags & 1u) != 0u)
         {
-            @delete((void*)target, 128ul);
+            @delete(target, 128ul);
         }
-        return (void*)target;
+        return target;
     }
 
     internal static unsafe std.ast* CastAtbToAstPointer(std.atb* value)
@@ -633,7 +604,7 @@ internal partial class Module1
 
     internal static unsafe void* CastVtToVoidPointer(mwstd.vt* value)
     {
-        return (void*)value;
+        return value;
     }
 
     internal static unsafe std.aqa* ForwardAqaPointer(std.aqa* _Arg)
@@ -644,7 +615,6 @@ internal partial class Module1
     internal static unsafe void CopyConstructAqaRange(std.apz* __unnamed000, std.aqa* _Ptr, std.aqa* source)
     {
         CopyJyHandle((std.JyHandle*)_Ptr, (std.JyHandle*)source);
-        return;
     }
 
     internal static unsafe std.aqc* ForwardAqcPointer(std.aqc* _Arg)
@@ -655,7 +625,6 @@ internal partial class Module1
     internal static unsafe void CopyConstructAqcRange(std.aqb* __unnamed000, std.aqc* _Ptr, std.aqc* source)
     {
         CopyAqc(_Ptr, source);
-        return;
     }
 
     internal static unsafe std.aqe* ForwardAqePointer(std.aqe* _Arg)
@@ -666,7 +635,6 @@ internal partial class Module1
     internal static unsafe void CopyConstructAqeRange(std.aqd* __unnamed000, std.aqe* _Ptr, std.aqe* source)
     {
         CopyAqe(_Ptr, source);
-        return;
     }
 
     internal static unsafe std.aqg* ForwardAqgPointer(std.aqg* _Arg)
@@ -677,7 +645,6 @@ internal partial class Module1
     internal static unsafe void CopyConstructAqgRange(std.aqf* __unnamed000, std.aqg* _Ptr, std.aqg* source)
     {
         CopyAqg(_Ptr, source);
-        return;
     }
 
     internal static unsafe std.aqi* ForwardAqiPointer(std.aqi* _Arg)
@@ -701,7 +668,6 @@ internal partial class Module1
     internal static unsafe void CopyConstructFunctionIdRange(std.aqj* __unnamed000, galsaVo.appdomain.FunctionId* _Ptr, galsaVo.appdomain.FunctionId* source)
     {
         *_Ptr = *source;
-        return;
     }
 
     internal static unsafe std.azn* ForwardAznPointer(std.azn* _Arg)
@@ -711,7 +677,6 @@ internal partial class Module1
 
     internal static unsafe void DestroyAdditiveCommandRange(galsaVo.mwAdditiveCommand* _First, galsaVo.mwAdditiveCommand* _Last, std.asu* _Al)
     {
-        return;
     }
 
     /// <summary>
@@ -719,7 +684,6 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void DestroyIntRange(int* _First, int* _Last, std.ata* _Al)
     {
-        return;
     }
 
     /// <summary>
@@ -779,7 +743,6 @@ internal partial class Module1
     internal static unsafe void DestroyMachineMoveSegment(std.ast* __unnamed000, galsaVo.mwMachineMoveSegment* _Ptr)
     {
         DestructVq((std.vq*)_Ptr);
-        return;
     }
 
     internal static unsafe galsaVo.mwArcCommand* ForwardArcCommandPointer(galsaVo.mwArcCommand* _Ptr)
@@ -790,7 +753,6 @@ internal partial class Module1
     internal static unsafe void DestroyArcCommand(std.asv* __unnamed000, galsaVo.mwArcCommand* _Ptr)
     {
         DestructArcCommand(_Ptr);
-        return;
     }
 
     internal static unsafe galsaVo.mwThreadCommand* ForwardThreadCommandPointer(galsaVo.mwThreadCommand* _Ptr)
@@ -801,7 +763,6 @@ internal partial class Module1
     internal static unsafe void DestroyThreadCommand(std.asw* __unnamed000, galsaVo.mwThreadCommand* _Ptr)
     {
         DestructThreadCommand(_Ptr);
-        return;
     }
 
     internal static unsafe galsaVo.mwIgnoreCollisionPairsCommand* ForwardIgnoreCollisionPairsCommandPointer(galsaVo.mwIgnoreCollisionPairsCommand* _Ptr)
@@ -819,7 +780,6 @@ internal partial class Module1
         DestructJyHandle((std.JyHandle*)_Ptr);
         // This command is released by the same DestructJyHandle routine used for aqa and asb
         // blocks, so its layout must start the same way.
-        return;
     }
 
     internal static unsafe galsaVo.mwClampCommand* ForwardClampCommandPointer(galsaVo.mwClampCommand* _Ptr)
@@ -830,7 +790,6 @@ internal partial class Module1
     internal static unsafe void DestroyClampCommand(std.asz* __unnamed000, galsaVo.mwClampCommand* _Ptr)
     {
         DestructClampCommand(_Ptr);
-        return;
     }
 
     internal static unsafe galsaVo.mwSimulationStream** ForwardSimulationStreamRef(galsaVo.mwSimulationStream** _Arg)
@@ -890,25 +849,21 @@ internal partial class Module1
     internal static unsafe void ReleaseMachineMoveSegment(galsaVo.mwMachineMoveSegment* _Location)
     {
         DestructVq((std.vq*)_Location);
-        return;
     }
 
     internal static unsafe void FinalizeMachineMoveSegment(galsaVo.mwMachineMoveSegment* target)
     {
         DestructVq((std.vq*)target);
-        return;
     }
 
     internal static unsafe void ReleaseArcCommand(galsaVo.mwArcCommand* _Location)
     {
         DestructArcCommand(_Location);
-        return;
     }
 
     internal static unsafe void ReleaseThreadCommand(galsaVo.mwThreadCommand* _Location)
     {
         DestructThreadCommand(_Location);
-        return;
     }
 
     /// <summary>
@@ -918,19 +873,16 @@ internal partial class Module1
     internal static unsafe void ReleaseShortestPathRotationCommand(galsaVo.mwShortestPathRotationCommand* _Location)
     {
         DestructJyHandle((std.JyHandle*)_Location);
-        return;
     }
 
     internal static unsafe void FinalizeShortestPathRotationCommand(galsaVo.mwShortestPathRotationCommand* target)
     {
         DestructJyHandle((std.JyHandle*)target);
-        return;
     }
 
     internal static unsafe void ReleaseClampCommand(galsaVo.mwClampCommand* _Location)
     {
         DestructClampCommand(_Location);
-        return;
     }
 
     internal static unsafe std.ast* ForwardAstPointer(std.ast* _Arg)
@@ -1080,9 +1032,9 @@ internal partial class Module1
         {
             // Teardown has to come before this free, because afterwards target no longer refers to
             // live storage.
-            @delete((void*)target, 32ul);
+            @delete(target, 32ul);
         }
-        return (void*)target;
+        return target;
     }
 
     internal static unsafe void* DeleteArcCommand(galsaVo.mwArcCommand* target, uint flags)
@@ -1092,9 +1044,9 @@ internal partial class Module1
         {
             // Each command has its own size here (152, 136, 24, 96 and 128 for stock transfer).
             // Each must match that command's allocation size.
-            @delete((void*)target, 152ul);
+            @delete(target, 152ul);
         }
-        return (void*)target;
+        return target;
     }
 
     internal static unsafe void* DeleteThreadCommand(galsaVo.mwThreadCommand* target, uint flags)
@@ -1102,9 +1054,9 @@ internal partial class Module1
         DestructThreadCommand(target);
         if ((flags & 1u) != 0u)
         {
-            @delete((void*)target, 136ul);
+            @delete(target, 136ul);
         }
-        return (void*)target;
+        return target;
     }
 
     internal static unsafe void* DeleteShortestPathRotationCommand(galsaVo.mwShortestPathRotationCommand* target, uint flags)
@@ -1112,9 +1064,9 @@ internal partial class Module1
         DestructJyHandle((std.JyHandle*)target);
         if ((flags & 1u) != 0u)
         {
-            @delete((void*)target, 24ul);
+            @delete(target, 24ul);
         }
-        return (void*)target;
+        return target;
     }
 
     internal static unsafe void* DeleteClampCommand(galsaVo.mwClampCommand* target, uint flags)
@@ -1122,15 +1074,14 @@ internal partial class Module1
         DestructClampCommand(target);
         if ((flags & 1u) != 0u)
         {
-            @delete((void*)target, 96ul);
+            @delete(target, 96ul);
         }
-        return (void*)target;
+        return target;
     }
 
     internal static unsafe void DestroyVqObject(std.vq* target)
     {
         DestructVq(target);
-        return;
     }
 
     /// <summary>
@@ -1259,7 +1210,6 @@ internal partial class Module1
     internal static unsafe void DestroyAxisValue(std.atr* __unnamed000, galsaVo.mwAxisValue* _Ptr)
     {
         DestructAxisValue(_Ptr);
-        return;
     }
 
     /// <summary>
@@ -1273,7 +1223,6 @@ internal partial class Module1
 
     internal static unsafe void @delete(void* __unnamed000, void* __unnamed001, m.__clr_placement_new_t __unnamed002)
     {
-        return;
     }
 
     /// <summary>

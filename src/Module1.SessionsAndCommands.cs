@@ -57,8 +57,7 @@ internal partial class Module1
     {
         // This is a Normal handle, which keeps t alive and reachable from native code until the
         // handle is freed.
-        IntPtr intPtr = (IntPtr)GCHandle.Alloc(t);
-        *(long*)handle = (long)intPtr.ToPointer();
+        *(IntPtr*)handle = (IntPtr)GCHandle.Alloc(t);
         return handle;
     }
 
@@ -68,10 +67,9 @@ internal partial class Module1
     {
         // The slot must hold a value written by CreateWeakHandle or CopyWeakHandle that has not
         // been freed yet.
-        IntPtr intPtr = new IntPtr(*(long*)handle);
-        GCHandle gchandle = (GCHandle)intPtr;
+        GCHandle gcHandle = (GCHandle)new IntPtr(*(long*)handle);
         // The slot is zeroed right after Free so no stale handle value is left in native memory.
-        gchandle.Free();
+        gcHandle.Free();
         *(long*)handle = 0L;
     }
 
@@ -80,10 +78,8 @@ internal partial class Module1
     {
         // This allocates a second, independent handle to the same target. The source and the copy
         // must each be passed to FreeWeakHandle, and freeing one leaves the other valid.
-        IntPtr intPtr = new IntPtr(*(long*)r);
-        GCHandle gchandle = (GCHandle)intPtr;
-        IntPtr intPtr2 = (IntPtr)GCHandle.Alloc(gchandle.Target);
-        *(long*)handle = (long)intPtr2.ToPointer();
+        GCHandle gcHandle = (GCHandle)new IntPtr(*(long*)r);
+        *(IntPtr*)handle = (IntPtr)GCHandle.Alloc(gcHandle.Target);
         return handle;
     }
 
@@ -93,8 +89,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static NativeWeakHandle* CreateWeakHandle(NativeWeakHandle* handle, Meshf t)
     {
-        IntPtr intPtr = (IntPtr)GCHandle.Alloc(t);
-        *(long*)handle = (long)intPtr.ToPointer();
+        *(IntPtr*)handle = (IntPtr)GCHandle.Alloc(t);
         return handle;
     }
 
@@ -120,9 +115,9 @@ internal partial class Module1
         ReleaseMemoryBlock((MemoryBlock*)block);
         if ((flags & 1U) != 0U)
         {
-            delete((void*)block, 40UL);
+            delete(block, 40UL);
         }
-        return (void*)block;
+        return block;
     }
 
     internal unsafe static void DestroyBlock(wo* block)
@@ -212,8 +207,7 @@ internal partial class Module1
     /// </summary>
     internal static ulong GetElementByteCount(ulong _Count)
     {
-        bool flag = _Count > 1152921504606846975UL;
-        if (flag)
+        if (_Count > 1152921504606846975UL)
         {
             ThrowBadArrayLength();
         }
@@ -229,39 +223,38 @@ internal partial class Module1
         ReleaseElementPointer(element);
         if ((flags & 1U) != 0U)
         {
-            delete((void*)element, 16UL);
+            delete(element, 16UL);
         }
-        return (void*)element;
+        return element;
     }
 
     internal unsafe static ElementPointer* AllocateElements(StdVectorBase* allocator, ulong _Count)
     {
         // This is the same 2^60 - 1 limit as GetElementByteCount, checked before the
         // multiplication so the byte count below cannot wrap.
-        bool flag = _Count > 1152921504606846975UL;
-        if (flag)
+        if (_Count > 1152921504606846975UL)
         {
             ThrowBadArrayLength();
         }
-        ulong num = _Count * 16UL;
-        void* ptr;
+        ulong byteCount = _Count * 16UL;
+        void* buffer;
         // Requests of 4096 bytes or more go through AllocateLargeBlock and smaller ones through
         // @new. The storage has to be released by the route that matches its size.
-        if (num >= 4096UL)
+        if (byteCount >= 4096UL)
         {
-            ptr = AllocateLargeBlock(num);
+            buffer = AllocateLargeBlock(byteCount);
         }
-        else if (num != 0UL)
+        else if (byteCount != 0UL)
         {
-            ptr = @new(num);
+            buffer = @new(byteCount);
         }
         else
         {
             // A zero count allocates nothing and returns null, so callers must accept null for an
             // empty buffer.
-            ptr = null;
+            buffer = null;
         }
-        return (ElementPointer*)ptr;
+        return (ElementPointer*)buffer;
     }
 
     internal unsafe static void ReleaseAvp(std.avp* holder)
@@ -345,7 +338,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static char* MoveChars(char* _First1, char* _First2, ulong _Count)
     {
-        memmove((void*)_First1, (void*)_First2, _Count * 2UL);
+        memmove(_First1, _First2, _Count * 2UL);
         return _First1;
     }
 
@@ -442,9 +435,9 @@ internal partial class Module1
     {
         // This is a plain three-step swap of the two bridge pointers. The bridges themselves are
         // neither copied nor released.
-        mwPrintHandlerBridge* intPtr = (mwPrintHandlerBridge*)(*(long*)_Left);
-        *(long*)_Left = *(long*)_Right;
-        *(long*)_Right = (long)intPtr;
+        mwPrintHandlerBridge* left = *_Left;
+        *_Left = *_Right;
+        *_Right = left;
     }
 
     internal unsafe static mwPrintHandlerBridge* DereferencePrintHandlerBridge(std.ave* holder)
@@ -589,8 +582,8 @@ internal partial class Module1
     {
         // The native value is read as a 32-bit int. Values 0 to 6 map one to one, and any other
         // value becomes NONE rather than throwing.
-        int num = *(int*)ccType;
-        switch (num)
+        int type = *(int*)ccType;
+        switch (type)
         {
             case 0:
                 return McamCutterCompensationType.mwCutterCompensationTypeNONE;
@@ -599,7 +592,7 @@ internal partial class Module1
             case 2:
                 return McamCutterCompensationType.mwCutterCompensationTypeRIGHT;
             default:
-                if (num != 3)
+                if (type != 3)
                 {
                     return McamCutterCompensationType.mwCutterCompensationTypeNONE;
                 }
@@ -619,17 +612,17 @@ internal partial class Module1
     /// </summary>
     internal unsafe static CutterCompensationDir ToCutterCompensationDir(CutterCompensationDirection* ccDir)
     {
-        int num = *(int*)ccDir;
+        int direction = *(int*)ccDir;
         CutterCompensationDir result;
-        if (num == 0)
+        if (direction == 0)
         {
             result = CutterCompensationDir.NONE;
         }
-        else if (num == 1)
+        else if (direction == 1)
         {
             result = CutterCompensationDir.CCW;
         }
-        else if (num == 2)
+        else if (direction == 2)
         {
             result = CutterCompensationDir.CW;
         }
@@ -642,9 +635,10 @@ internal partial class Module1
 
     internal unsafe static ShortestPathRotationCommand ToShortestPathRotationCommand(mwShortestPathRotationCommand* shortestPathRotationCommand)
     {
-        ShortestPathRotationCommand shortestPathRotationCommand2 = new ShortestPathRotationCommand();
-        shortestPathRotationCommand2.RotationAxis = ConvertMwString(ReadMwString((JyHandle*)shortestPathRotationCommand));
-        return shortestPathRotationCommand2;
+        return new ShortestPathRotationCommand
+        {
+            RotationAxis = ConvertMwString(ReadMwString((JyHandle*)shortestPathRotationCommand))
+        };
     }
 
     internal unsafe static AdditiveCommand ToAdditiveCommand(mwAdditiveCommand* additiveCommand)
@@ -1036,7 +1030,7 @@ internal partial class Module1
 
     internal unsafe static void* GetStockTransferStorage(mwstd.vt* storage)
     {
-        return (void*)storage;
+        return storage;
     }
 
     internal unsafe static mcamPostedMoveInfo.mwRtcpInfo* GetRtcpInfo(mwstd.vl* storage)
@@ -1046,7 +1040,7 @@ internal partial class Module1
 
     internal unsafe static void* GetRtcpInfoStorage(mwstd.vl* storage)
     {
-        return (void*)storage;
+        return storage;
     }
 
     internal unsafe static mcamPostedMoveInfo.mwRtcpMode* GetRtcpModePointer(mwstd.vk* storage)
@@ -1056,7 +1050,7 @@ internal partial class Module1
 
     internal unsafe static void* GetRtcpModeStorage(mwstd.vk* storage)
     {
-        return (void*)storage;
+        return storage;
     }
 
     internal unsafe static std.adk* GetJyPairAllocator(std.ady* pair)
@@ -1106,12 +1100,12 @@ internal partial class Module1
 
     internal unsafe static void* GetRtcpInfoAddress(mwstd.vl* storage)
     {
-        return (void*)storage;
+        return storage;
     }
 
     internal unsafe static void* GetRtcpModeAddress(mwstd.vk* storage)
     {
-        return (void*)storage;
+        return storage;
     }
 
     internal static float PassFloat(float val)

@@ -98,9 +98,9 @@ internal partial class Module1 {
     internal static unsafe void* DeleteAafRecord(misc.AafRecord* record, uint flags) {
         ReleaseAaf(record);
         if ((flags & 1u) != 0u) {
-            delete((void*)record, 16ul);
+            delete(record, 16ul);
         }
-        return (void*)record;
+        return record;
     }
     /// <summary>
     /// Nothing is released here; this only frees the storage. The 48 bytes must match the block's
@@ -108,17 +108,17 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe void* DeleteBlockAgt(cadcam.BlockAgt* block, uint flags) {
         if ((flags & 1u) != 0u) {
-            delete((void*)block, 48ul);
+            delete(block, 48ul);
         }
-        return (void*)block;
+        return block;
     }
     internal static unsafe void* DeleteBlockAhr(cadcam.BlockAhr* block, uint flags) {
         // The 36 bytes must match the block's allocation size. Without bit 0 of flags, this
         // returns the pointer untouched.
         if ((flags & 1u) != 0u) {
-            delete((void*)block, 36ul);
+            delete(block, 36ul);
         }
-        return (void*)block;
+        return block;
     }
     internal static unsafe ulong MaxSizePointerAcb(std.PointerAcb* pointer) {
         // This is the same cap that ByteSizeFor32 enforces, so any count this reports can be
@@ -309,72 +309,72 @@ internal partial class Module1 {
     internal static unsafe void* DeleteAutoPtr1(misc.AutoPtr1* holder, uint flags) {
         ReleaseAutoPtr1(holder);
         if ((flags & 1u) != 0u) {
-            delete((void*)holder, 16ul);
+            delete(holder, 16ul);
         }
-        return (void*)holder;
+        return holder;
     }
     internal static unsafe void* DeleteAutoPtr2(misc.AutoPtr2* holder, uint flags) {
         ReleaseAutoPtr2(holder);
         if ((flags & 1u) != 0u) {
-            delete((void*)holder, 16ul);
+            delete(holder, 16ul);
         }
-        return (void*)holder;
+        return holder;
     }
     internal static unsafe void* DeleteAutoPtr3(misc.AutoPtr3* holder, uint flags) {
         ReleaseAutoPtr3(holder);
         if ((flags & 1u) != 0u) {
-            delete((void*)holder, 16ul);
+            delete(holder, 16ul);
         }
-        return (void*)holder;
+        return holder;
     }
     internal static unsafe void* DeleteAutoPtr4(misc.AutoPtr4* holder, uint flags) {
         ReleaseAutoPtr4(holder);
         if ((flags & 1u) != 0u) {
-            delete((void*)holder, 16ul);
+            delete(holder, 16ul);
         }
-        return (void*)holder;
+        return holder;
     }
     internal static unsafe void* DeleteAutoPtr5(misc.AutoPtr5* holder, uint flags) {
         ReleaseAutoPtr5(holder);
         if ((flags & 1u) != 0u) {
-            delete((void*)holder, 16ul);
+            delete(holder, 16ul);
         }
-        return (void*)holder;
+        return holder;
     }
     internal static unsafe void* DeleteAutoPtr6(misc.AutoPtr6* holder, uint flags) {
         ReleaseAutoPtr6(holder);
         if ((flags & 1u) != 0u) {
-            delete((void*)holder, 16ul);
+            delete(holder, 16ul);
         }
-        return (void*)holder;
+        return holder;
     }
     internal static unsafe void* DeleteAutoPtr7(misc.AutoPtr7* holder, uint flags) {
         ReleaseAutoPtr7(holder);
         if ((flags & 1u) != 0u) {
-            delete((void*)holder, 16ul);
+            delete(holder, 16ul);
         }
-        return (void*)holder;
+        return holder;
     }
     internal static unsafe void* DeleteAutoPtr8(misc.AutoPtr8* holder, uint flags) {
         ReleaseAutoPtr8(holder);
         if ((flags & 1u) != 0u) {
-            delete((void*)holder, 16ul);
+            delete(holder, 16ul);
         }
-        return (void*)holder;
+        return holder;
     }
     internal static unsafe void* DeleteAutoPtr9(misc.AutoPtr9* holder, uint flags) {
         ReleaseAutoPtr9(holder);
         if ((flags & 1u) != 0u) {
-            delete((void*)holder, 16ul);
+            delete(holder, 16ul);
         }
-        return (void*)holder;
+        return holder;
     }
     internal static unsafe void* DeleteAutoPtr10(misc.AutoPtr10* holder, uint flags) {
         ReleaseAutoPtr10(holder);
         if ((flags & 1u) != 0u) {
-            delete((void*)holder, 16ul);
+            delete(holder, 16ul);
         }
-        return (void*)holder;
+        return holder;
     }
     /// <summary>
     /// Holders of this family keep their autoPtrData pointer in the first 8 bytes. The data is
@@ -539,44 +539,44 @@ internal partial class Module1 {
     internal static unsafe void* DeleteAutoPtr11(misc.AutoPtr11* holder, uint flags) {
         ReleaseAutoPtr11(holder);
         if ((flags & 1u) != 0u) {
-            delete((void*)holder, 16ul);
+            delete(holder, 16ul);
         }
-        return (void*)holder;
+        return holder;
     }
     internal static unsafe void* DeleteAutoPtr12(misc.AutoPtr12* holder, uint flags) {
         ReleaseAutoPtr12(holder);
         if ((flags & 1u) != 0u) {
-            delete((void*)holder, 16ul);
+            delete(holder, 16ul);
         }
-        return (void*)holder;
+        return holder;
     }
     internal static unsafe void* DeleteAutoPtr13(misc.AutoPtr13* holder, uint flags) {
         ReleaseAutoPtr13(holder);
         if ((flags & 1u) != 0u) {
-            delete((void*)holder, 16ul);
+            delete(holder, 16ul);
         }
-        return (void*)holder;
+        return holder;
     }
     internal static unsafe void* DeleteAutoPtr14(misc.AutoPtr14* holder, uint flags) {
         ReleaseAutoPtr14(holder);
         if ((flags & 1u) != 0u) {
-            delete((void*)holder, 16ul);
+            delete(holder, 16ul);
         }
-        return (void*)holder;
+        return holder;
     }
     internal static unsafe void* DeleteAutoPtr15(misc.AutoPtr15* holder, uint flags) {
         ReleaseAutoPtr15(holder);
         if ((flags & 1u) != 0u) {
-            delete((void*)holder, 16ul);
+            delete(holder, 16ul);
         }
-        return (void*)holder;
+        return holder;
     }
     internal static unsafe void* DeleteAutoPtr16(misc.AutoPtr16* holder, uint flags) {
         ReleaseAutoPtr16(holder);
         if ((flags & 1u) != 0u) {
-            delete((void*)holder, 16ul);
+            delete(holder, 16ul);
         }
-        return (void*)holder;
+        return holder;
     }
     internal static unsafe void ReleaseAutoPtr11(misc.AutoPtr11* holder) {
         misc.autoPtrData* data = *(misc.autoPtrData**)holder;
@@ -656,7 +656,7 @@ internal partial class Module1 {
     internal static unsafe void delete(void* memory, void* place, PlacementScopeA.__clr_placement_new_t tag) {
     }
     internal static unsafe std.exception_ptr* AssignExceptionPtr(std.exception_ptr* target, std.exception_ptr* _Rhs) {
-        __ExceptionPtrAssign((void*)target, (void*)_Rhs);
+        __ExceptionPtrAssign(target, _Rhs);
         return target;
     }
     /// <summary>
@@ -664,7 +664,7 @@ internal partial class Module1 {
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool ExceptionPtrHasValue(std.exception_ptr* pointer) {
-        return __ExceptionPtrToBool((void*)pointer);
+        return __ExceptionPtrToBool(pointer);
     }
     internal static unsafe void DestroyRefCountBase(std._Ref_count_base* counter) {
     }
@@ -713,9 +713,9 @@ internal partial class Module1 {
         // flags is set.
         DestroyLauncher(launcher);
         if ((flags & 1u) != 0u) {
-            delete((void*)launcher, 32ul);
+            delete(launcher, 32ul);
         }
-        return (void*)launcher;
+        return launcher;
     }
     /// <summary>
     /// This is marshalled as a one-byte bool and always returns false.

@@ -23,7 +23,7 @@ internal partial class Module1
 	}
 	static internal unsafe void DestroyExceptionPtr(stdr.exception_ptr* self)
 	{
-		__ExceptionPtrDestroy((void*)self);
+		__ExceptionPtrDestroy(self);
 	}
 	static internal unsafe stdr.md* CopyAssignMd(
 		stdr.md* self,
@@ -326,7 +326,6 @@ internal partial class Module1
 			if ((data = (m.autoPtrData*)*(long*)self) != null)
 				UnlockAutoPtrData(data);
 		}
-		return;
 	}
 	static internal unsafe sbyte* ReturnSameSByte(sbyte* _Ptr)
 	{
@@ -1285,7 +1284,6 @@ internal partial class Module1
 			if ((data = (m.autoPtrData*)*(long*)self) != null)
 				UnlockAutoPtrData(data);
 		}
-		return;
 	}
 	static internal unsafe stdr.PointerZf* MoveAssignZf(stdr.PointerZf* self, stdr.PointerZf* _Right)
 	{

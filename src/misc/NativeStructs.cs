@@ -30,7 +30,7 @@ namespace std
 
 		public static unsafe void Destroy(exception_ptr* pointer)
 		{
-			Module1.__ExceptionPtrDestroy((void*)pointer);
+			Module1.__ExceptionPtrDestroy(pointer);
 		}
 	}
 }
