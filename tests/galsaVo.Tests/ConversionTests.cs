@@ -21,7 +21,7 @@ namespace galsaVo.Tests
 			}
 		}
 
-		// Job 3: units cross both ways with equal numeric values.
+		// Units cross both ways with equal numeric values.
 		[Fact]
 		public void ConvertersConvertUnitKeepsUnitsBothWays()
 		{
@@ -213,7 +213,7 @@ namespace galsaVo.Tests
 			Assert.Equal(value, (int)Module1.ConvertSimulationTypes((McamSimulationTypes)value));
 		}
 
-		// Job 4: a colour goes to the native 0..1 channels and comes back.
+		// A colour goes to the native 0..1 channels and comes back.
 		[Fact]
 		public void ConvertColorWritesChannelsAndReadsThemBack()
 		{
@@ -272,7 +272,7 @@ namespace galsaVo.Tests
 			Assert.Equal(Color.FromArgb(255, 0, 128, 255), gradient.EndColor);
 		}
 
-		// Job 5: a point goes into a native CadPoint and comes back as a vector.
+		// A point goes into a native CadPoint and comes back as a vector.
 		[Fact]
 		public void CadPointRoundTrip()
 		{

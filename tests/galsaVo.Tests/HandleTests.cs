@@ -15,8 +15,8 @@ using Xunit;
 
 namespace galsaVo.Tests
 {
-	// Jobs 8, 9 and 15. The class adds a trace listener, so it shares a collection with other tests
-	// that touch the trace listeners.
+	// GC handles, bridges and error reporting. The class adds a trace listener, so it shares a
+	// collection with other tests that touch the trace listeners.
 	[Collection("Trace listeners")]
 	public unsafe class HandleTests
 	{

@@ -5,9 +5,8 @@ using Xunit;
 
 namespace galsaVo.Tests
 {
-	// Jobs 6 and 7: native wide strings (GAPS.md section 2: chars inline while capacity <= 7, else a
-	// heap pointer; size at 16, capacity at 24), the C-string reader, memmove, and the commands and
-	// infos built on them.
+	// Native wide strings (chars inline while capacity <= 7, else a heap pointer; size at 16,
+	// capacity at 24), the C-string reader, memmove, and the commands and infos built on them.
 	public unsafe class StringAndCommandTests
 	{
 		// Capacity 0 picks the smallest: the size, and at least 7 (the inline buffer).
