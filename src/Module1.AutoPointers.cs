@@ -131,8 +131,8 @@ internal unsafe partial class Module1
     internal static void ResetMemoryBlock(misc.MemoryBlock* holder) => DropHolderReference(holder);
 
     // DestroyAafRecord and DeleteAafRecord call this without taking the guard: it is the whole
-    // guarded release that ReleaseAei does.
-    internal static void ReleaseAaf(misc.AafRecord* record) => ReleaseAei((misc.HolderBase*)record);
+    // guarded release that ReleaseHolderBase does.
+    internal static void ReleaseAaf(misc.AafRecord* record) => ReleaseHolderBase((misc.HolderBase*)record);
 
     internal static misc.HolderBase* CopyHolderBase(misc.HolderBase* _This, misc.HolderBase* __self)
     {

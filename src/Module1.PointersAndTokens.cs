@@ -387,12 +387,12 @@ internal unsafe partial class Module1
         return MaxElementCountFor64ByteItems;
     }
 
-    internal static misc.Frames.__l5.PendingOperation* AsAejPointer(misc.Frames.__l5.PendingOperation* _Arg)
+    internal static misc.Frames.__l5.PendingOperation* AsPendingOperationPointer(misc.Frames.__l5.PendingOperation* _Arg)
     {
         return _Arg;
     }
 
-    internal static misc.Handles.__l5.NativeCallbackSlot* AsAexPointer(misc.Handles.__l5.NativeCallbackSlot* _Arg)
+    internal static misc.Handles.__l5.NativeCallbackSlot* AsNativeCallbackSlotPointer(misc.Handles.__l5.NativeCallbackSlot* _Arg)
     {
         return _Arg;
     }
@@ -527,7 +527,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Swaps only the pointers, as in SwapToolPointers; the transforms stay where they are.
     /// </summary>
-    internal static void SwapVpPointers(cadcam.NativeTransform** _Left, cadcam.NativeTransform** _Right)
+    internal static void SwapNativeTransformPointers(cadcam.NativeTransform** _Left, cadcam.NativeTransform** _Right)
     {
         cadcam.NativeTransform* left = *_Left;
         *_Left = *_Right;
@@ -944,7 +944,7 @@ internal unsafe partial class Module1
         return _Arg;
     }
 
-    internal static cadcam.NativeTransform** AsVpHandlePointer(cadcam.NativeTransform** _Arg)
+    internal static cadcam.NativeTransform** AsNativeTransformHandlePointer(cadcam.NativeTransform** _Arg)
     {
         return _Arg;
     }
@@ -988,39 +988,39 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// The value is reinterpreted as HolderBase before ReleaseAei runs, so the two layouts must
-    /// match.
+    /// The value is reinterpreted as HolderBase before ReleaseHolderBase runs, so the two layouts
+    /// must match.
     /// </summary>
-    internal static void DisposeAliAew(std.ali* value)
+    internal static void DisposeAliHolderBase(std.ali* value)
     {
-        ReleaseAei((misc.HolderBase*)value);
+        ReleaseHolderBase((misc.HolderBase*)value);
     }
 
     /// <summary>
-    /// The value is reinterpreted as HolderBase before ReleaseAei runs, so the two layouts must
-    /// match.
+    /// The value is reinterpreted as HolderBase before ReleaseHolderBase runs, so the two layouts
+    /// must match.
     /// </summary>
-    internal static void DisposeAljAei(std.alj* value)
+    internal static void DisposeAljHolderBase(std.alj* value)
     {
-        ReleaseAei((misc.HolderBase*)value);
+        ReleaseHolderBase((misc.HolderBase*)value);
     }
 
-    internal static misc.Handles.__l5.NativeCallbackSlot* CastAliToAex(std.ali* value)
-    {
-        return (misc.Handles.__l5.NativeCallbackSlot*)value;
-    }
-
-    internal static misc.Handles.__l5.NativeCallbackSlot* ReinterpretAliAsAex(std.ali* value)
+    internal static misc.Handles.__l5.NativeCallbackSlot* CastAliToNativeCallbackSlot(std.ali* value)
     {
         return (misc.Handles.__l5.NativeCallbackSlot*)value;
     }
 
-    internal static misc.Frames.__l5.PendingOperation* CastAljToAej(std.alj* value)
+    internal static misc.Handles.__l5.NativeCallbackSlot* ReinterpretAliAsNativeCallbackSlot(std.ali* value)
+    {
+        return (misc.Handles.__l5.NativeCallbackSlot*)value;
+    }
+
+    internal static misc.Frames.__l5.PendingOperation* CastAljToPendingOperation(std.alj* value)
     {
         return (misc.Frames.__l5.PendingOperation*)value;
     }
 
-    internal static misc.Frames.__l5.PendingOperation* ReinterpretAljAsAej(std.alj* value)
+    internal static misc.Frames.__l5.PendingOperation* ReinterpretAljAsPendingOperation(std.alj* value)
     {
         return (misc.Frames.__l5.PendingOperation*)value;
     }
@@ -1105,12 +1105,12 @@ internal unsafe partial class Module1
         *(int*)_Obj = *(int*)source;
     }
 
-    internal static misc.Handles.__l5.NativeCallbackSlot* AsAexValuePointer(misc.Handles.__l5.NativeCallbackSlot* _Val)
+    internal static misc.Handles.__l5.NativeCallbackSlot* AsNativeCallbackSlotValuePointer(misc.Handles.__l5.NativeCallbackSlot* _Val)
     {
         return _Val;
     }
 
-    internal static misc.Frames.__l5.PendingOperation* AsAejValuePointer(misc.Frames.__l5.PendingOperation* _Val)
+    internal static misc.Frames.__l5.PendingOperation* AsPendingOperationValuePointer(misc.Frames.__l5.PendingOperation* _Val)
     {
         return _Val;
     }
@@ -1190,7 +1190,7 @@ internal unsafe partial class Module1
         return _Val;
     }
 
-    internal static misc.Handles.__l5.NativeCallbackSlot* AsAexHandlePointer(misc.Handles.__l5.NativeCallbackSlot* _Arg)
+    internal static misc.Handles.__l5.NativeCallbackSlot* AsNativeCallbackSlotHandlePointer(misc.Handles.__l5.NativeCallbackSlot* _Arg)
     {
         return _Arg;
     }
@@ -1200,12 +1200,12 @@ internal unsafe partial class Module1
         return _Arg;
     }
 
-    internal static misc.Frames.__l5.PendingOperation* AsAejHandlePointer(misc.Frames.__l5.PendingOperation* _Arg)
+    internal static misc.Frames.__l5.PendingOperation* AsPendingOperationHandlePointer(misc.Frames.__l5.PendingOperation* _Arg)
     {
         return _Arg;
     }
 
-    internal static cadcam.NativeTransform** AsVpPointerArray(cadcam.NativeTransform** _Arg)
+    internal static cadcam.NativeTransform** AsNativeTransformPointerArray(cadcam.NativeTransform** _Arg)
     {
         return _Arg;
     }

@@ -1113,7 +1113,7 @@ internal unsafe partial class Module1
     /// Copies the HolderBase part from __self into _This. This relies on PendingOperation starting
     /// with a HolderBase.
     /// </summary>
-    internal static unsafe misc.Frames.__l5.PendingOperation* InitAej(misc.Frames.__l5.PendingOperation* _This, misc.HolderBase* __self)
+    internal static unsafe misc.Frames.__l5.PendingOperation* InitPendingOperation(misc.Frames.__l5.PendingOperation* _This, misc.HolderBase* __self)
     {
         CopyHolderBase((misc.HolderBase*)_This, __self);
         return _This;
@@ -1165,7 +1165,7 @@ internal unsafe partial class Module1
     /// Copies the AewRecord part from __self into _This. This relies on NativeCallbackSlot starting
     /// with an AewRecord.
     /// </summary>
-    internal static unsafe misc.Handles.__l5.NativeCallbackSlot* InitAex(misc.Handles.__l5.NativeCallbackSlot* _This, misc.AewRecord* __self)
+    internal static unsafe misc.Handles.__l5.NativeCallbackSlot* InitNativeCallbackSlot(misc.Handles.__l5.NativeCallbackSlot* _This, misc.AewRecord* __self)
     {
         CopyAewRecord((misc.AewRecord*)_This, __self);
         return _This;
@@ -1217,7 +1217,7 @@ internal unsafe partial class Module1
     }
 
 
-    internal static unsafe std.StdTextBuffer* IdentityMe(std.StdTextBuffer* _Arg)
+    internal static unsafe std.StdTextBuffer* IdentityStdTextBuffer(std.StdTextBuffer* _Arg)
     {
         return _Arg;
     }

@@ -111,7 +111,7 @@ internal partial class Module1
 	{
 		return (cc.BlockJz*)self;
 	}
-	static internal unsafe cc.CadPoint* CastToKa(cc.kh* self)
+	static internal unsafe cc.CadPoint* CastToCadPoint(cc.kh* self)
 	{
 		return (cc.CadPoint*)self;
 	}
@@ -135,7 +135,7 @@ internal partial class Module1
 	{
 		return *(int*)self;
 	}
-	static internal unsafe float ReadFloatFromKa(cc.CadPoint* self)
+	static internal unsafe float ReadFloatFromCadPoint(cc.CadPoint* self)
 	{
 		return *(float*)self;
 	}
@@ -228,11 +228,11 @@ internal partial class Module1
 		// This is a fixed limit equal to long.MaxValue, one above MaxSizeMf.
 		return 9223372036854775807ul;
 	}
-	static internal unsafe stdr.oz* CastMeToOz(stdr.StdTextBuffer* self)
+	static internal unsafe stdr.oz* CastStdTextBufferToOz(stdr.StdTextBuffer* self)
 	{
 		return (stdr.oz*)self;
 	}
-	static internal unsafe stdr.oz* CastMeToOzAlt(stdr.StdTextBuffer* self)
+	static internal unsafe stdr.oz* CastStdTextBufferToOzAlt(stdr.StdTextBuffer* self)
 	{
 		return (stdr.oz*)self;
 	}
@@ -281,7 +281,7 @@ internal partial class Module1
 	{
 		return (stdr.oz*)self;
 	}
-	static internal unsafe void NoOpMe(
+	static internal unsafe void NoOpStdTextBuffer(
 		stdr.StdTextBuffer* self,
 		stdr.StdTextBuffer* _Right)
 	{
@@ -311,7 +311,7 @@ internal partial class Module1
 	{
 		return _Arg;
 	}
-	static internal unsafe void ReleaseKbData(m.NativeBuffer* self)
+	static internal unsafe void ReleaseNativeBuffer(m.NativeBuffer* self)
 	{
 		ulong dataAddress;
 		m.autoPtrData* data;
@@ -416,7 +416,7 @@ internal partial class Module1
 		*_Location = *source;
 		return _Location;
 	}
-	static internal unsafe ulong MaxSizeMe(stdr.StdTextBuffer* self)
+	static internal unsafe ulong MaxSizeStdTextBuffer(stdr.StdTextBuffer* self)
 	{
 		return 9223372036854775807ul;
 	}
@@ -932,7 +932,7 @@ internal partial class Module1
 		*(long*)self = ((*(long*)self) + 12);
 		return self;
 	}
-	static internal unsafe cc.CadPoint* GetKaFromUj(stdr.uj* self)
+	static internal unsafe cc.CadPoint* GetCadPointFromUj(stdr.uj* self)
 	{
 		return (cc.CadPoint*)*(long*)self;
 	}
@@ -983,11 +983,11 @@ internal partial class Module1
 		// An all-ones word, not zero, marks this state. A zero value reports false here.
 		return *(long*)self == -1L;
 	}
-	static internal unsafe cc.CadPoint* GetKaFromXn(stdr.AllocatorXn* self)
+	static internal unsafe cc.CadPoint* GetCadPointFromXn(stdr.AllocatorXn* self)
 	{
 		return (cc.CadPoint*)*(long*)self;
 	}
-	static internal unsafe stdr.IteratorTy* InitTyWithKa(stdr.IteratorTy* self, cc.CadPoint* point, stdr._Container_base0* container)
+	static internal unsafe stdr.IteratorTy* InitTyWithCadPoint(stdr.IteratorTy* self, cc.CadPoint* point, stdr._Container_base0* container)
 	{
 		*(long*)self = (long)point;
 		return self;
@@ -1119,7 +1119,7 @@ internal partial class Module1
 		stdr.uj* _Right)
 	{
 	}
-	static internal unsafe stdr.uj* InitUjWithKa(
+	static internal unsafe stdr.uj* InitUjWithCadPoint(
 		stdr.uj* self,
 		cc.CadPoint* _Parg,
 		stdr._Container_base0* _Pvector)
@@ -1271,12 +1271,12 @@ internal partial class Module1
 	{
 		return (stdr.AllocatorAec*)self;
 	}
-	static internal unsafe void ReleaseAei(m.HolderBase* self)
+	static internal unsafe void ReleaseHolderBase(m.HolderBase* self)
 	{
 		ulong dataAddress;
 		m.autoPtrData* data;
-		// This has the same shape as ReleaseKbData: the pointer is reread after DropHolderReference
-		// before UnlockAutoPtrData runs.
+		// This has the same shape as ReleaseNativeBuffer: the pointer is reread after
+		// DropHolderReference before UnlockAutoPtrData runs.
 		if ((dataAddress = (ulong)*(long*)self) != 0)
 		{
 			LockAutoPtrData((m.autoPtrData*)dataAddress);

@@ -589,13 +589,6 @@ namespace misc
 
 	[StructLayout(LayoutKind.Sequential)]
 	[NativeCppClass]
-	internal struct aew
-	{
-		private long _storage;
-	}
-
-	[StructLayout(LayoutKind.Sequential)]
-	[NativeCppClass]
 	internal struct afo
 	{
 		private long _storage;

@@ -15,7 +15,7 @@ namespace misc
 
 		public static unsafe void Release(NativeBuffer* buffer)
 		{
-			Module1.ReleaseKbData(buffer);
+			Module1.ReleaseNativeBuffer(buffer);
 		}
 	}
 }
@@ -75,7 +75,7 @@ namespace misc.Frames.__l5
 
 		public static unsafe void Destroy(PendingOperation* operation)
 		{
-			Module1.ReleaseAei((HolderBase*)operation);
+			Module1.ReleaseHolderBase((HolderBase*)operation);
 		}
 	}
 }
@@ -90,7 +90,7 @@ namespace misc.Handles.__l5
 
 		public static unsafe void Destroy(NativeCallbackSlot* slot)
 		{
-			Module1.ReleaseAei((HolderBase*)slot);
+			Module1.ReleaseHolderBase((HolderBase*)slot);
 		}
 	}
 }

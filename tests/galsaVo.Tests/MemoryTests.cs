@@ -153,18 +153,18 @@ namespace galsaVo.Tests
 			misc.autoPtrData* data = NewData(1);
 			misc.autoPtrData* first = data, second = null;
 
-			Module1.InitAej((misc.Frames.__l5.PendingOperation*)&second, (misc.HolderBase*)&first);
+			Module1.InitPendingOperation((misc.Frames.__l5.PendingOperation*)&second, (misc.HolderBase*)&first);
 			Assert.True(second == data);
 			Assert.Equal(2, Module1.GetRefCount(data));
-			Module1.ReleaseAei((misc.HolderBase*)&first);
+			Module1.ReleaseHolderBase((misc.HolderBase*)&first);
 			Assert.Equal(1, Module1.GetRefCount(data));
-			Module1.ReleaseAei((misc.HolderBase*)&second);
+			Module1.ReleaseHolderBase((misc.HolderBase*)&second);
 			Assert.True(second == null);
 		}
 
 		public static TheoryData<string> HolderReleases()
 		{
-			TheoryData<string> names = new TheoryData<string> { "ReleaseKbData", "ReleaseAei", "ReleaseMemoryBlock", "ReleaseElementPointer", "ReleaseAutoPtr", "ReleaseAutoPtrXt", "DestroyAafRecord", "DisposeAliAew" };
+			TheoryData<string> names = new TheoryData<string> { "ReleaseNativeBuffer", "ReleaseHolderBase", "ReleaseMemoryBlock", "ReleaseElementPointer", "ReleaseAutoPtr", "ReleaseAutoPtrXt", "DestroyAafRecord", "DisposeAliHolderBase" };
 			for (int i = 1; i <= 16; i++)
 			{
 				names.Add("ReleaseAutoPtr" + i);
